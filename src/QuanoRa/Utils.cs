@@ -1,0 +1,73 @@
+using System.Linq;
+using System.Text;
+using System.Resources;
+using System.Windows.Forms;
+using System;
+using Microsoft.Win32;
+
+namespace QuanoRa
+{
+    public class Utils
+    {
+        public static ResourceManager LangRescManager = new ResourceManager("QuanoRa.Resources.lang", typeof(MainForm).Assembly);
+
+        // Get the resource string base on the language setting.
+        public static string GetCtrlText(string ctrlId)
+        {
+            if (LangRescManager == null)
+            {
+                return "";
+            }
+            if (string.IsNullOrEmpty(ctrlId))
+            {
+                return "";
+            }
+            // Uses the thread's CurrentUICulture, and returns null when the key is absent.
+            return LangRescManager.GetString(ctrlId);
+        }
+
+        /// <summary>
+        /// Data folder
+        /// </summary>
+        /// <returns></returns>
+        public static string DataFolder()
+        {
+            // Ends with a backslash, which AssistantDataFolder relies on when it appends without a
+            // separator.
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)
+                + @"\MivoZa\MivoZaSECG5.0\";
+            return folder;
+        }
+
+        // Get the assistant data folder.
+        public static string AssistantDataFolder()
+        {
+            return Utils.DataFolder() + "assistant";
+        }
+
+        // arg server the version number getting from server
+        // arg tool the version number of this tool
+        // Return  -1 if sever version is lower than tool. 
+        // Return  0 if version from server is euqal to local version. 
+        // Return  1 if version from server is greatr than local version. 
+        public static int CheckVersion(string server, string tool)
+        {
+            // if versions are the same, return 0  
+            if (string.Compare(server, tool) == 0) return 0;
+            // Segments are compared as numbers, not text. For example, server "1.10" against tool
+            // "1.9" gives 10 > 9, so the result is 1.
+            string[] arr1 = server.Split('.');
+            string[] arr2 = tool.Split('.');
+            if (arr1.Length != arr2.Length) return -1;
+            for (int i = 0; i < arr1.Length; i++)
+            {
+                int num1 = int.Parse(arr1[i]);
+                // An empty tool segment counts as 0.
+                int num2 = string.IsNullOrEmpty(arr2[i]) ? 0 : int.Parse(arr2[i]);
+                // The first differing segment decides the result, and later segments are ignored.
+                if (num1 != num2) return (num1 < num2) ? -1 : 1;
+            }
+            return 0;
+        }
+    }
+}

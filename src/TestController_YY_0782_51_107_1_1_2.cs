@@ -1,0 +1,46 @@
+using System.Net.WebSockets;
+using System.Windows.Forms;
+using System.Xml;
+
+using QuanoRa;
+
+using ClassLibrary_ECG;
+using static ClassLibrary_ECG.Tools;
+
+
+namespace MivoZa
+{
+    ///<summary>
+    ///51.107.1.1.2 Heart rate meter– Accuracy and response to irregular heart beats-AAMI EC13:2002,4.1.5
+    ///</summary>
+    public class TestController_YY_0782_51_107_1_1_2 : TestController_YY_0782
+    {
+        /// <summary>
+        /// The StandardName and Standard for this class come from TestController_YY_0782.
+        /// </summary>
+        public TestController_YY_0782_51_107_1_1_2(XmlDocument xmlDocument) : base(xmlDocument)
+        {
+            TestViewerType = typeof(TestSettingViewer_YY_0782_51_107_1_1_2);
+        }
+        protected override string Id { get => "yy_0782_51_107_1_1_2"; }
+        public override void PreRun()
+        {
+        }
+        public override void PostRun()
+        {
+        }
+        public override ProcedureItem[] ProcedureItem
+        {
+            get
+            {
+                // All groups under this TestItem are included. No placeholders are filled by this
+                // controller.
+                string xpath = string.Format(@"/Standards/Standard[@name=""{0}""]/TestItems/TestItem[@id=""{1}""]/ProcedureItems/ProcedureItem",
+                                             StandardName, Id);
+                XmlNodeList xmlNodeList = this.xmlDocument.SelectNodes(xpath);
+
+                return ParseProcedureItems(xmlNodeList, null, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using PowerTestMate.License;
+using PowerTestMate.ProtectedSetting;
+using PowerTestMate.Reports;
+using PowerTestMate.Reports.Report1084;
+using System.Collections.Generic;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Xml;
+namespace MivoZa {
+    /// <summary>
+    /// 51.107：对于pMN小于8V的除颤仪，在HR为40 bpm时，监护仪应显示HR为（40 ± 1.6）bpm，并给出有效的心律失常报警信息。
+    /// </summary>
+    class TestController_YY_0782_51_107_2_F40 : TestController_YY_0782 {
+
+        public TestController_YY_0782_51_107_2_F40(XmlDocument xmlDocument)
+            : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_0782_51_107_2);
+        }//end constructor
+
+        protected override string Id {
+            get {
+                return "yy_0782_51_107_2_f40";
+            }//end get
+        }//end Id
+
+        public override void PreRun() {
+
+        }//end PreRun
+
+        public override void PostRun() {
+
+        }//end PostRun
+
+        public override ProcedureItem[] ProcedureItem {
+
+            get {
+
+                // This viewer type is shared with F20 and F30, so only the Id below separates this
+                // test's steps from theirs.
+                TestSettingViewer_YY_0782_51_107_2 settingViewer = viewer as TestSettingViewer_YY_0782_51_107_2;
+                Dictionary<string, string> dic = new Dictionary<string, string>();
+                dic.Add("outputLead", settingViewer.OutputLead);
+                dic.Add("squareAmplitude", settingViewer.SquareAmplitude.ToString());
+                dic.Add("dcOffset", settingViewer.DCOffset.ToString());
+                dic.Add("commonMode", settingViewer.CommonMode);
+                dic.Add("sineAmplitude", settingViewer.SineAmplitude.ToString());
+                dic.Add("measureLead", settingViewer.MeasureLead);
+                // The operator's test description is carried into the steps.
+                dic.Add("testDesc", settingViewer.TestDescription);
+                // The pass limits of 9.5 to 10.5 are the same in F20, F30 and F40, while the
+                // summary above states (40 ± 1.6) bpm; the XML steps decide how these values are
+                // applied.
+                dic.Add("pass_max", 10.5.ToString());
+                dic.Add("pass_min", 9.5.ToString());
+
+
+                string xpath_procedure = string.Format("/Standards/Standard[@name=\"{0}\"]/TestItems/TestItem[@id=\"{1}\"]/ProcedureItems/ProcedureItem", StandardName, Id);
+                XmlNodeList Root = xmlDocument.SelectNodes(xpath_procedure);
+                return ParseProcedureItems(Root, dic, true);
+
+            }//end get
+        }//end ProcedureItems
+    }//end TestController_YY_0782_51_107_2_F40
+}//end namespace

@@ -1,0 +1,46 @@
+using System.Net.WebSockets;
+using System.Windows.Forms;
+using System.Xml;
+
+using QuanoRa;
+
+using ClassLibrary_ECG;
+using static ClassLibrary_ECG.Tools;
+
+
+namespace MivoZa
+{
+    ///<summary>
+    ///51.108.4.4.sine  Heart rate meter- Temporary asystole-AAMI EC13-2002,4.1.3.5
+    ///</summary>
+    public class TestController_YY_0782_51_108_4_4_sine : TestController_YY_0782
+    {
+        /// <summary>
+        /// This is the sine-wave counterpart of the triangle case, with a separate ID and catalogue
+        /// entry.
+        /// </summary>
+        public TestController_YY_0782_51_108_4_4_sine(XmlDocument xmlDocument) : base(xmlDocument)
+        {
+            TestViewerType = typeof(TestSettingViewer_YY_0782_51_108_4_4_sine);
+        }
+        protected override string Id { get => "yy_0782_51_108_4_4_sine"; }
+        public override void PreRun()
+        {
+        }
+        public override void PostRun()
+        {
+        }
+        public override ProcedureItem[] ProcedureItem
+        {
+            get
+            {
+                // All steps under the sine ID are used. No arguments are passed.
+                string xpath = string.Format(@"/Standards/Standard[@name=""{0}""]/TestItems/TestItem[@id=""{1}""]/ProcedureItems/ProcedureItem",
+                                             StandardName, Id);
+                XmlNodeList xmlNodeList = this.xmlDocument.SelectNodes(xpath);
+
+                return ParseProcedureItems(xmlNodeList, null, true);
+            }
+        }
+    }
+}

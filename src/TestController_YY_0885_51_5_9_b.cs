@@ -1,0 +1,57 @@
+using PowerTestMate.License;
+using PowerTestMate.Reports;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace MivoZa {
+    /// <summary>
+    /// Controller for item yy_0885_51_5_9_b.
+    /// </summary>
+    public class TestController_YY_0885_51_5_9_b : TestController_YY_0885 {
+
+        public TestController_YY_0885_51_5_9_b(XmlDocument xmlDocument)
+            : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_0885_51_5_9_b);
+        }//end constructor
+
+        protected override string Id {
+            get {
+                return "yy_0885_51_5_9_b";
+            }//end get
+        }//end Id
+
+        public override void PreRun() {
+
+
+        }//end PreRun
+
+        public override void PostRun() {
+
+        }//end PostRun
+
+        public override ProcedureItem[] ProcedureItem {
+
+            get {
+
+                TestSettingViewer_YY_0885_51_5_9_b testSettingViewer = viewer as TestSettingViewer_YY_0885_51_5_9_b;
+
+                Dictionary<string, string> dic = new Dictionary<string, string>() {
+                    { "outputLead",testSettingViewer.OutputLead},
+                    { "measureLead",testSettingViewer.MeasureLead},
+                    { "frequency",testSettingViewer.Frequency.ToString()},
+                    { "pass_min",0.7.ToString()},
+                    { "pass_max",1.4.ToString()}
+                };
+
+                // TestItem selects the sub-test group, and a value that matches no group yields no
+                // steps.
+                string xpath_procedure = "/Standards/Standard[@name=\"" + StandardName + "\"]/TestItems/TestItem[@id=\"" + Id + "\"]/ProcedureItems[@testItem=\"" + testSettingViewer.TestItem + "\"]/ProcedureItem";
+                XmlNodeList Root = xmlDocument.SelectNodes(xpath_procedure);
+                return ParseProcedureItems(Root, dic,true);
+
+            }//end get
+        }//end ProcedureItems
+
+    }//end TestController_YY_0885_51_5_9_b
+}//end namespace

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Xml;
+using QuanoRa;
+
+namespace MivoZa {
+    class TestController_YY_1079_4_2_5_1_b : TestController_YY_1079 {
+
+        public TestController_YY_1079_4_2_5_1_b(XmlDocument xmlDocument) : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_5_1_b);
+        }
+
+        protected override string Id => "yy_1079_4_2_5_1_b";
+
+        public override void PreRun() {
+        }
+
+        public override void PostRun() {
+        }
+
+        public override ProcedureItem[] ProcedureItem {
+            get {
+                var @this = viewer as TestSettingViewer_YY_1079_4_2_5_1_b;
+                var parameterKeyValuePairs = new Dictionary<string, string>() {
+                    {"outputLead", @this.OutputLead},
+                    {"amplitude", @this.Amplitude.ToString()},
+                    {"qrsDuration", @this.QRSDuration.ToString() },
+                    {"frequency", @this.Frequency},
+                    {"bpm", @this.BPM.ToString() }
+                };
+                string xpath = $"/Standards/Standard[@name=\"{StandardName}\"]/TestItems/TestItem[@id=\"{Id}\"]/ProcedureItems/ProcedureItem";
+                XmlNodeList xmlNodeList = xmlDocument.SelectNodes(xpath);
+                return ParseProcedureItems(xmlNodeList, parameterKeyValuePairs, true);
+            }
+        }
+    }
+}

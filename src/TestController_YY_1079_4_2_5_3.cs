@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Xml;
+using QuanoRa;
+
+namespace MivoZa {
+    class TestController_YY_1079_4_2_5_3 : TestController_YY_1079 {
+
+        public TestController_YY_1079_4_2_5_3(XmlDocument xmlDocument) : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_5_3);
+        }
+
+        protected override string Id => "yy_1079_4_2_5_3";
+
+        public override void PreRun() {
+        }
+
+        public override void PostRun() {
+        }
+
+        public override ProcedureItem[] ProcedureItem {
+            get {
+                var @this = viewer as TestSettingViewer_YY_1079_4_2_5_3;
+                var parameterKeyValuePairs = new Dictionary<string, string>() {
+                    {"outputLead", @this.OutputLead},
+                    {"pass_min", 72.ToString()},
+                    {"pass_max", 88.ToString()}
+                };
+                string xpath = $"/Standards/Standard[@name=\"{StandardName}\"]/TestItems/TestItem[@id=\"{Id}\"]/ProcedureItems/ProcedureItem";
+                XmlNodeList xmlNodeList = xmlDocument.SelectNodes(xpath);
+                return ParseProcedureItems(xmlNodeList, parameterKeyValuePairs, true);
+            }
+        }
+    }
+}

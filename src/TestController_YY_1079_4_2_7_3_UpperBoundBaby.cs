@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.XPath;
+
+namespace MivoZa
+{
+    /// <summary>
+    /// Controller for test item yy_1079_4_2_7_3_UpperBoundBaby; the viewer handles the work before
+    /// and after the run.
+    /// </summary>
+    class TestController_YY_1079_4_2_7_3_UpperBoundBaby : TestController_YY_1079
+    {
+        public TestController_YY_1079_4_2_7_3_UpperBoundBaby(XmlDocument xmlDocument) : base(xmlDocument)
+        {
+            this.TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_7_3_UpperBoundBaby);
+        }
+
+        protected override string Id
+        {
+            get
+            {
+                return "yy_1079_4_2_7_3_UpperBoundBaby";
+            }
+        }
+
+        public override void PreRun()
+        {
+            var viewer = this.viewer as TestSettingViewer_YY_1079_4_2_7_3_UpperBoundBaby;
+            viewer.PreRun();
+        }
+
+        public override void PostRun()
+        {
+            var viewer = this.viewer as TestSettingViewer_YY_1079_4_2_7_3_UpperBoundBaby;
+            viewer.PostRun();
+        }
+
+        public override ProcedureItem[] ProcedureItem
+        {
+            get
+            {
+                var imp = this.viewer as TestSettingViewer_YY_1079_4_2_7_3_UpperBoundBaby;
+
+                // The BPMBound value from the viewer fills in the bpmUpperBound placeholder in the
+                // XML steps for this item.
+                Dictionary<string, string> cmdMapping = new Dictionary<string, string>
+                {
+                    { "outputLead", imp.OutputLead },
+                    { "bpmUpperBound", imp.BPMBound.ToString()},
+                };
+
+                string xpath = @"/Standards/Standard[@name=""" + this.StandardName + @"""]/TestItems/TestItem[@id=""" + this.Id + @"""]/ProcedureItems/ProcedureItem";
+                XmlNodeList simpleProcedureItems = xmlDocument.SelectNodes(xpath);
+                return this.ParseProcedureItems(simpleProcedureItems, cmdMapping, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.Xml;
+using QuanoRa;
+
+namespace MivoZa {
+    public class TestController_YY_1079_4_2_8_5_a : TestController_YY_1079 {
+
+        public TestController_YY_1079_4_2_8_5_a(XmlDocument xmlDocument) : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_8_5_a);
+        }
+
+        protected override string Id => "yy_1079_4_2_8_5_a";
+
+        public override void PreRun() {
+        }
+
+        public override void PostRun() {
+        }
+
+        public override ProcedureItem[] ProcedureItem {
+            get {
+                var @this = viewer as TestSettingViewer_YY_1079_4_2_8_5_a;
+                var parameterKeyValuePairs = new Dictionary<string, string>() {
+                    {"gain", @this.Gain }
+                };
+                string xpath = $"/Standards/Standard[@name=\"{StandardName}\"]/TestItems/TestItem[@id=\"{Id}\"]/ProcedureItems/ProcedureItem";
+                XmlNodeList xmlNodeList = xmlDocument.SelectNodes(xpath);
+                return ParseProcedureItems(xmlNodeList, parameterKeyValuePairs, true);
+            }
+        }
+    }
+}

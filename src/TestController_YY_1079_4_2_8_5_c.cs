@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using System.Xml;
+using QuanoRa;
+
+namespace MivoZa {
+    public class TestController_YY_1079_4_2_8_5_c : TestController_YY_1079 {
+
+        public TestController_YY_1079_4_2_8_5_c(XmlDocument xmlDocument) : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_8_5_c);
+        }
+
+        protected override string Id => "yy_1079_4_2_8_5_c";
+
+        public override void PreRun() {
+        }
+
+        public override void PostRun() {
+        }
+
+        public override ProcedureItem[] ProcedureItem {
+            get {
+                var parameterKeyValuePairs = new Dictionary<string, string>();
+                string xpath = $"/Standards/Standard[@name=\"{StandardName}\"]/TestItems/TestItem[@id=\"{Id}\"]/ProcedureItems/ProcedureItem";
+                XmlNodeList xmlNodeList = xmlDocument.SelectNodes(xpath);
+                return ParseProcedureItems(xmlNodeList, parameterKeyValuePairs, true);
+            }
+        }
+    }
+}

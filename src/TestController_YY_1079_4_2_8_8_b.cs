@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Xml;
+using QuanoRa;
+
+namespace MivoZa {
+    public class TestController_YY_1079_4_2_8_8_b : TestController_YY_1079 {
+
+        public TestController_YY_1079_4_2_8_8_b(XmlDocument xmlDocument) : base(xmlDocument) {
+            TestViewerType = typeof(TestSettingViewer_YY_1079_4_2_8_8_b);
+        }
+
+        protected override string Id => "yy_1079_4_2_8_8_b";
+
+        public override void PreRun() {
+        }
+
+        public override void PostRun() {
+        }
+
+        public override ProcedureItem[] ProcedureItem {
+            get {
+                var @this = viewer as TestSettingViewer_YY_1079_4_2_8_8_b;
+                var parameterKeyValuePairs = new Dictionary<string, string>() {
+                    {"outputLead", @this.OutputLead},
+                    {"measureLead", @this.MeasureLead },
+                    {"triangleAmplitude", @this.TriangleAmplitude.ToString() }
+                };
+                // The TestItem attribute selects one ProcedureItems block; an unknown value yields
+                // no steps.
+                string xpath = $"/Standards/Standard[@name=\"{StandardName}\"]/TestItems/TestItem[@id=\"{Id}\"]/ProcedureItems[@testItem=\"{@this.TestItem}\"]/ProcedureItem";
+                XmlNodeList xmlNodeList = xmlDocument.SelectNodes(xpath);
+                return ParseProcedureItems(xmlNodeList, parameterKeyValuePairs, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,178 @@
+namespace MivoZa
+{
+    partial class TestSettingViewer_IEC_60601_2_25_201_12_4_108_3_2_A
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.dataGridView = new System.Windows.Forms.DataGridView();
+            this.panelSetting = new System.Windows.Forms.Panel();
+            this.labelAmpUnit = new System.Windows.Forms.Label();
+            this.labelAmp = new System.Windows.Forms.Label();
+            this.numAmp = new System.Windows.Forms.NumericUpDown();
+            this.colHeader = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Col10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col40 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).BeginInit();
+            this.panelSetting.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numAmp)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dataGridView
+            // 
+            this.dataGridView.AllowUserToAddRows = false;
+            this.dataGridView.AllowUserToDeleteRows = false;
+            this.dataGridView.AllowUserToResizeRows = false;
+            this.dataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colHeader,
+            this.Col10,
+            this.col40});
+            this.dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+            this.dataGridView.Location = new System.Drawing.Point(3, 34);
+            this.dataGridView.Margin = new System.Windows.Forms.Padding(3, 3, 10, 3);
+            this.dataGridView.MultiSelect = false;
+            this.dataGridView.Name = "dataGridView";
+            this.dataGridView.RowHeadersVisible = false;
+            this.dataGridView.RowHeadersWidth = 62;
+            this.dataGridView.RowTemplate.Height = 24;
+            this.dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dataGridView.Size = new System.Drawing.Size(410, 194);
+            this.dataGridView.TabIndex = 0;
+            this.dataGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.onDataCellEndEdit);
+            this.dataGridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.onDataGridViewCellEnter);
+            this.dataGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.onDataGridViewCellValidating);
+            // 
+            // panelSetting
+            // 
+            this.panelSetting.Controls.Add(this.labelAmpUnit);
+            this.panelSetting.Controls.Add(this.labelAmp);
+            this.panelSetting.Controls.Add(this.numAmp);
+            this.panelSetting.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelSetting.Location = new System.Drawing.Point(3, 0);
+            this.panelSetting.Name = "panelSetting";
+            this.panelSetting.Size = new System.Drawing.Size(410, 34);
+            this.panelSetting.TabIndex = 1;
+            // 
+            // labelAmpUnit
+            // 
+            this.labelAmpUnit.AutoSize = true;
+            this.labelAmpUnit.Location = new System.Drawing.Point(129, 5);
+            this.labelAmpUnit.Name = "labelAmpUnit";
+            this.labelAmpUnit.Size = new System.Drawing.Size(25, 15);
+            this.labelAmpUnit.TabIndex = 2;
+            this.labelAmpUnit.Text = "mV";
+            this.labelAmpUnit.Visible = false;
+            // 
+            // labelAmp
+            // 
+            this.labelAmp.AutoSize = true;
+            this.labelAmp.Location = new System.Drawing.Point(3, 6);
+            this.labelAmp.Name = "labelAmp";
+            this.labelAmp.Size = new System.Drawing.Size(63, 15);
+            this.labelAmp.TabIndex = 1;
+            this.labelAmp.Text = "Amplitude";
+            this.labelAmp.Visible = false;
+            // 
+            // numAmp
+            // 
+            this.numAmp.DecimalPlaces = 2;
+            this.numAmp.Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            65536});
+            this.numAmp.Location = new System.Drawing.Point(70, 3);
+            this.numAmp.Maximum = new decimal(new int[] {
+            40,
+            0,
+            0,
+            0});
+            this.numAmp.Minimum = new decimal(new int[] {
+            40,
+            0,
+            0,
+            -2147483648});
+            this.numAmp.Name = "numAmp";
+            this.numAmp.Size = new System.Drawing.Size(53, 23);
+            this.numAmp.TabIndex = 0;
+            this.numAmp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numAmp.Value = new decimal(new int[] {
+            5,
+            0,
+            0,
+            65536});
+            this.numAmp.Visible = false;
+            // 
+            // colHeader
+            // 
+            this.colHeader.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colHeader.FillWeight = 5F;
+            this.colHeader.HeaderText = "Scan Speed";
+            this.colHeader.MinimumWidth = 8;
+            this.colHeader.Name = "colHeader";
+            this.colHeader.ReadOnly = true;
+            this.colHeader.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.colHeader.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Col10
+            // 
+            this.Col10.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Col10.FillWeight = 10F;
+            this.Col10.HeaderText = "10 Sequence Cycles Length";
+            this.Col10.Name = "Col10";
+            this.Col10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // col40
+            // 
+            this.col40.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.col40.FillWeight = 10F;
+            this.col40.HeaderText = "40 Sequence Cycles Length";
+            this.col40.Name = "col40";
+            this.col40.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // TestSettingViewer_IEC_60601_2_25_201_12_4_108_3_2_A
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.dataGridView);
+            this.Controls.Add(this.panelSetting);
+            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Name = "TestSettingViewer_IEC_60601_2_25_201_12_4_108_3_2_A";
+            this.Padding = new System.Windows.Forms.Padding(3, 0, 10, 0);
+            this.Size = new System.Drawing.Size(423, 228);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).EndInit();
+            this.panelSetting.ResumeLayout(false);
+            this.panelSetting.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numAmp)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridView dataGridView;
+        private System.Windows.Forms.Panel panelSetting;
+        private System.Windows.Forms.Label labelAmpUnit;
+        private System.Windows.Forms.Label labelAmp;
+        private System.Windows.Forms.NumericUpDown numAmp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHeader;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Col10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col40;
+    }
+}

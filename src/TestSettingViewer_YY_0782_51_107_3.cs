@@ -1,0 +1,140 @@
+using System.Xml;
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+using System.Collections.Generic;
+
+namespace MivoZa
+{
+    /// <summary>
+    /// Panel with one pass/fail row for the check in col1. Column 0 holds the read-only row label.
+    /// </summary>
+    public class TestSettingViewer_YY_0782_51_107_3 : UserControl, ITestSettingViewer
+    {
+        private IContainer components;
+        private DataGridView dataGridView;
+        private DataGridViewTextBoxColumn colMatchReq;
+        private DataGridViewComboBoxColumn col1;
+
+        public TestSettingViewer_YY_0782_51_107_3()
+        {
+            InitializeComponent();
+            // The row is added after InitializeComponent so the columns exist. Only the label cell
+            // is filled, so the result starts empty.
+            dataGridView.Rows.Add(new object[] { "应能看到可见的偏移" });
+        }
+
+        /// <summary>
+        /// Sets the height to the column header plus every row, so the grid shows its content with
+        /// no blank space below.
+        /// </summary>
+        public void RecalculateLayout()
+        {
+            int nHeight = dataGridView.ColumnHeadersHeight;
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                nHeight = nHeight + row.Height;
+            }
+
+            this.Height = nHeight + 2;  // 2 for boarder
+        }
+
+        public bool SaveTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
+        {
+            return this.SaveTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+        }
+
+        public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
+        {
+            return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+        }
+
+        public void ClearAll()
+        {
+            TestSettingViewerExtensions.ClearTestResultTable1(dataGridView);
+        }
+
+        public void CheckLicense()
+        {
+   
+        }
+
+        private void onDataGridViewCellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            TestSettingViewerExtensions.DisableColumn0Selection(sender, e, this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dataGridView = new DataGridView();
+            this.colMatchReq = new DataGridViewTextBoxColumn();
+            this.col1 = new DataGridViewComboBoxColumn();
+            ((ISupportInitialize)(this.dataGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dataGridView
+            // 
+            this.dataGridView.AllowUserToAddRows = false;
+            this.dataGridView.AllowUserToDeleteRows = false;
+            this.dataGridView.AllowUserToResizeRows = false;
+            this.dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView.Columns.AddRange(new DataGridViewColumn[] { this.colMatchReq, this.col1 });
+            this.dataGridView.Dock = DockStyle.Fill;
+            this.dataGridView.EditMode = DataGridViewEditMode.EditOnKeystroke;
+            this.dataGridView.Location = new Point(3, 0);
+            this.dataGridView.Margin = new Padding(3, 3, 10, 3);
+            this.dataGridView.MultiSelect = false;
+            this.dataGridView.Name = "dataGridView";
+            this.dataGridView.RowHeadersVisible = false;
+            this.dataGridView.RowTemplate.Height = 24;
+            this.dataGridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.dataGridView.Size = new Size(294, 101);
+            this.dataGridView.TabIndex = 0;
+            this.dataGridView.CellEnter += new DataGridViewCellEventHandler(this.onDataGridViewCellEnter);
+            // 
+            // colMatchReq
+            // 
+            this.colMatchReq.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            this.colMatchReq.DividerWidth = 1;
+            this.colMatchReq.HeaderText = "";
+            this.colMatchReq.Name = "colMatchReq";
+            this.colMatchReq.ReadOnly = true;
+            this.colMatchReq.Resizable = DataGridViewTriState.False;
+            this.colMatchReq.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.colMatchReq.Width = 140;
+            // 
+            // col1
+            // 
+            this.col1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.col1.DividerWidth = 1;
+            this.col1.FillWeight = 33F;
+            this.col1.HeaderText = "10 Hz, 20 µV(峰谷值)正弦信号";
+            this.col1.Items.AddRange(new object[] { "", "Pass", "Fail" });
+            this.col1.Name = "col1";
+            this.col1.Resizable = DataGridViewTriState.True;
+            // 
+            // TestSettingViewer_YY_0782_51_107_3
+            // 
+            this.AutoScaleDimensions = new SizeF(7F, 15F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.dataGridView);
+            this.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new Padding(3, 4, 3, 4);
+            this.Name = "TestSettingViewer_YY_0782_51_107_3";
+            this.Padding = new Padding(3, 0, 10, 0);
+            this.Size = new Size(307, 101);
+            ((ISupportInitialize)(this.dataGridView)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
