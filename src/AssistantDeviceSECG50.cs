@@ -1,4 +1,4 @@
-using MECSimulator9000;
+using QuanoRa;
 using System;
 
 namespace MivoZa

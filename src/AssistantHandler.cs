@@ -54,6 +54,18 @@ namespace MivoZa
 
         public void SaveToDocument()
         {
+            string fileName = "test.xml";
+            SaveToDocument(fileName);
+            // The saved XML is transformed with AssistantSpec.xslt into the HTML report. This step
+            // reads the file written just above, so the Save must finish first.
+            XmlUtils.ToHtmlFile(fileName, "AssistantSpec.xslt", "AssistantSpec.html");
+        }
+
+        /// <summary>
+        /// Writes every clause's results into one file.
+        /// </summary>
+        public void SaveToDocument(string fileName)
+        {
             XmlDocument xmlDoc = new XmlDocument();
             // The stylesheet instruction is appended before the root element, so it comes first in
             // the saved file.
@@ -79,11 +91,7 @@ namespace MivoZa
             xmlDoc.AppendChild(standards);
             // The relative name resolves against the current working directory, and each export
             // overwrites the previous file.
-            string fileName = "test.xml";
             xmlDoc.Save(fileName);
-            // The saved XML is transformed with AssistantSpec.xslt into the HTML report. This step
-            // reads the file written just above, so the Save must finish first.
-            XmlUtils.ToHtmlFile(fileName, "AssistantSpec.xslt", "AssistantSpec.html");
         }
 
         #region props

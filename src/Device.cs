@@ -6,6 +6,12 @@ using System.Runtime.InteropServices;
 namespace MivoZa
 {
     /// <summary>
+    /// Progress of BurnFirmware, passed to it with Marshal.GetFunctionPointerForDelegate.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate void BurnFirmwareCallback(UpdateFWState state, int percent);
+
+    /// <summary>
     /// Thin P/Invoke wrapper over the simulator's native library; every entry point uses the cdecl
     /// convention.
     /// </summary>

@@ -47,35 +47,35 @@ namespace MivoZa
         /// </summary>
         static public bool SupportAssistantYY1079_2008
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY1079_2008); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY_1079_2008); }
         }
         /// <summary>
         /// 是否支持YY1139_2013综合功能
         /// </summary>
         static public bool SupportAssistantYY1139_2013
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY1139_2013); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY_1139_2013); }
         }
         /// <summary>
         /// 是否支持YY0782_2010综合功能
         /// </summary>
         static public bool SupportAssistantYY0782_2010
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY0782_2010); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY_0782_2010); }
         }
         /// <summary>
         /// 是否支持YY0885_2013综合功能
         /// </summary>
         static public bool SupportAssistantYY0885_2013
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY0885_2013); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY_0885_2013); }
         }
         /// <summary>
         /// 是否支持双模块调试工具
         /// </summary>
         static public bool SupportAssistantSDKLog
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.SDKLog); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.SDK_Command_Log); }
         }
         /// <summary>
         /// 是否支持GB9706_225_2021综合功能
@@ -104,7 +104,7 @@ namespace MivoZa
         /// </summary>
         static public bool SupportAssistantYY9706_247
         {
-            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY9706_247); }
+            get { return QuanoRa.MainForm.Instance.Connected && Device.CheckLicenceFeature((int)AssistantFeatureSECG_E.YY9706_247_2021); }
         }
         static public bool SupportAssistantYY9706_247_premium
         {

@@ -20,7 +20,7 @@ namespace MivoZa
         void InvokeRun();
     }
 
-    public interface ITestSettingViewer
+    public interface ITestSettingViewer : QuanoRa.ViewerBase
     {
         bool SaveTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot);
         bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using IAssistantDevice = QuanoRa.IAssistantDevice;
 
 namespace MivoZa
 {

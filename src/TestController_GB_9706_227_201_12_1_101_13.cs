@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
 
-using MivoZa.Dao;
 using QuanoRa;
-using QuanoRa.SocketService;
 
 namespace MivoZa
 {

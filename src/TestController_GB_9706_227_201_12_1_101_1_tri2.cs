@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using IAssistantDevice = QuanoRa.IAssistantDevice;
 
 namespace MivoZa
 {
@@ -56,7 +57,7 @@ namespace MivoZa
                     {"testItem", testItem.ToString()},
                     {"outputLead", setting.OutputLead},
                     {"measureLead", setting.MeasureLead},
-                    {"ampitude", testItem == TestSettingViewer_GB_9706_227_201_12_1_101_1_tri2.TestItem.HeartBeatRate ? setting.FullScaleAmplitude.ToString() : setting.Amplitude.ToString()},
+                    {"ampitude", testItem == TestSettingViewer_GB_9706_227_201_12_1_101_1_tri2.TestItem.FullScaleVoltage ? setting.FullScaleAmplitude.ToString() : setting.Amplitude.ToString()},
                     {"passMin", setting.PASS_MIN.ToString()},
                     {"passMax", setting.PASS_MAX.ToString()}
                 };

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using IAssistantDevice = QuanoRa.IAssistantDevice;
 
 namespace MivoZa
 {
@@ -118,7 +119,7 @@ namespace MivoZa
                     {"testItem", testItem.ToString()},
                     {"outputLead", viewerCast.OutputLead},
                     {"measureLead", viewerCast.MeasureLead},
-                    {"ampitude", testItem == TestSettingViewer_GB_9706_227_201_12_1_101_1_tri2.TestItem.RateOutOfRange ? viewerCast.FullScaleAmplitude.ToString() : viewerCast.Amplitude.ToString()},
+                    {"ampitude", testItem == TestSettingViewer_GB_9706_227_201_12_1_101_1_tri2.TestItem.FullScaleVoltage ? viewerCast.FullScaleAmplitude.ToString() : viewerCast.Amplitude.ToString()},
                     {"passMin", viewerCast.PASS_MIN.ToString()},
                     {"passMax", viewerCast.PASS_MAX.ToString()}
                 };

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using QuanoRa;
-using ClassLibrary_ECG;
-using static ClassLibrary_ECG.Tools;
 
 
 namespace MivoZa

@@ -5,8 +5,6 @@ using System.Xml;
 
 using QuanoRa;
 
-using ClassLibrary_ECG;
-using static ClassLibrary_ECG.Tools;
 
 
 namespace MivoZa

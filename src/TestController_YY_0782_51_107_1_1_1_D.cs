@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using QuanoRa;
-using static MivoZaECGAssist.QRS_485P;
-using ClassLibrary_ECG;
-using static ClassLibrary_ECG.Tools;
 
 
 namespace MivoZa

@@ -1,7 +1,3 @@
-using PowerTestMate.License;
-using PowerTestMate.ProtectedSetting;
-using PowerTestMate.Reports;
-using PowerTestMate.Reports.Report1084;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

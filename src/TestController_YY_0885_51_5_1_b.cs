@@ -1,5 +1,3 @@
-using PowerTestMate.License;
-using PowerTestMate.Reports;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;

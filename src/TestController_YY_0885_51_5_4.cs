@@ -1,6 +1,3 @@
-using PowerTestMate.License;
-using PowerTestMate.Reports;
-using PowerTestMate.Reports.Report0885_SECG;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;

@@ -18,7 +18,7 @@ namespace MivoZa
         public static bool SaveTestResultTable1(this ITestSettingViewer viewer
             , DataGridView dataGridView
             , ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot
-            , Dictionary<string, string> settings)
+            , Dictionary<string, string> settings = null)
         {
             // Commits any in-progress edit, so the cell being typed in is saved with its new text.
             dataGridView.EndEdit();
@@ -206,7 +206,7 @@ namespace MivoZa
         /// Returns the text of the first matching Setting under any TestResult, or null if the key
         /// is absent. When several TestResults repeat the settings, the first one wins.
         /// </summary>
-        public static string LoadTestResultSetting(XmlNode xmlRoot, string key)
+        public static string LoadTestResultSetting(this XmlNode xmlRoot, string key)
         {
             XmlNode setting = xmlRoot.SelectSingleNode("./TestResult/Settings/Setting[@name=\"" + key + "\"]");
             if (setting == null)
@@ -221,7 +221,7 @@ namespace MivoZa
         /// Blanks every data cell and drops its Tag, so tab colouring treats the cell as
         /// unmeasured. Column 0 labels are kept.
         /// </summary>
-        public static void ClearTestResultTable1(DataGridView dataGridView)
+        public static void ClearTestResultTable1(this DataGridView dataGridView)
         {
             dataGridView.EndEdit();
             foreach (DataGridViewRow row in dataGridView.Rows)
@@ -243,7 +243,7 @@ namespace MivoZa
         /// Empty input is always accepted. Parsable input is rewritten in the editor in normalized
         /// form, and unparsable input is replaced by failDefault. The edit is never cancelled.
         /// </summary>
-        public static void ValidateDataGridViewCellDouble(object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
+        public static void ValidateDataGridViewCellDouble(this object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
         {
             if (e.ColumnIndex == 0)
             {                // Don't try to validate the 'row' header cells.
@@ -270,7 +270,7 @@ namespace MivoZa
         /// Accepts any number but stores it as an integer. Negatives become "0", and fractions are
         /// truncated toward zero, so 3.7 becomes "3".
         /// </summary>
-        public static void ValidateDataGridViewCellNonNegativeInt(object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
+        public static void ValidateDataGridViewCellNonNegativeInt(this object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
         {
             if (e.ColumnIndex == 0)
             {                // Don't try to validate the 'row' header cells.
@@ -303,7 +303,7 @@ namespace MivoZa
         /// <summary>
         /// Same as the double validator, except negatives are forced to "0".
         /// </summary>
-        public static void ValidateDataGridViewCellNonNegativeFloat(object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
+        public static void ValidateDataGridViewCellNonNegativeFloat(this object sender, DataGridViewCellValidatingEventArgs e, string failDefault = "")
         {
             if (e.ColumnIndex == 0)
             {                // Don't try to validate the 'row' header cells.
@@ -338,7 +338,7 @@ namespace MivoZa
         /// defers the change until the current cell event has finished, because setting CurrentCell
         /// inside that event is not allowed.
         /// </summary>
-        public static void DisableColumn0Selection(object sender, DataGridViewCellEventArgs e
+        public static void DisableColumn0Selection(this object sender, DataGridViewCellEventArgs e
             , UserControl viewer)
         {
             var dataGridView = sender as DataGridView;
@@ -355,7 +355,7 @@ namespace MivoZa
         /// Owner-draws a tab header. The text is red if any data cell has Tag 0 (failed). It is
         /// green only when no data cell is empty and none failed. Otherwise it is black.
         /// </summary>
-        public static void DrawTabControlByVerdict(DrawItemEventArgs e, TabControl tabControl, DataGridView dataGridView)
+        public static void DrawTabControlByVerdict(this DrawItemEventArgs e, TabControl tabControl, DataGridView dataGridView)
         {
             // 繪製Tab標頭文字
             int index = e.Index;
@@ -492,7 +492,7 @@ namespace MivoZa
         /// Parses only the first 10 characters, so "1.234567891234" is read as 1.23456789. A null
         /// Value or a non-numeric prefix throws.
         /// </summary>
-        public static double GetCellDouble(DataGridViewCell cell)
+        public static double GetCellDouble(this DataGridViewCell cell)
         {
             string val = cell.Value.ToString();
             if (val.Length > 10)

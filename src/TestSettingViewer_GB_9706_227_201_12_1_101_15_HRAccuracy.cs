@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Xml;
-using Utility;
 
 namespace MivoZa
 {

@@ -148,7 +148,7 @@ namespace MivoZa
 
         private void onDataGridViewCellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            this.DisableColumn0Selection(sender, e);
+            sender.DisableColumn0Selection(e, this);
         }
        
         void onDataGridViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using MainStation_V3.Components.NextView;
-using MainStation_V3.Controller;
-using MainStation_V3.Components.Main;
-using MainStation_V3.Utils;
 using System.Drawing;
 
 namespace MivoZa

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using QSLib;
 
 namespace MivoZa {
 	/// <summary>

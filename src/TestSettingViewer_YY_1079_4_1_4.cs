@@ -186,9 +186,9 @@ namespace MivoZa
             if (mode.Equals(checkBoxSingle.Text))
                 return "SinglePulse";
             else if (mode.Equals(checkBoxDouble150.Text))
-                return "DoublePulse-150m";
+                return "DoublePulse-150ms";
             else
-                return "DoublePulse-250m";
+                return "DoublePulse-250ms";
         }
         /// <summary>
         /// Only the exact synchronous text gives 1.0; anything else, including an unknown string,

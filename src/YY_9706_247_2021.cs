@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MivoZaHelper.Controls.SLE6000Screen2;
-using SLE6000CommanderController;
-using MivoZaResource.Resources.Languages;
 using QuanoRa;
-using SLE6000CommanderController.DataPoints;
 
 namespace MivoZa
 {
