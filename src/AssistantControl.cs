@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using QuanoRa;
@@ -213,22 +214,33 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Clears every clause's screen, then loads each clause's own record from the file.
+        /// Clears every clause's screen, then loads each clause's own record from the file. A
+        /// screen that fails does not stop the others; the captions of those that failed are
+        /// returned.
         /// </summary>
-        public void LoadResults(string fileName)
+        public string[] LoadResults(string fileName)
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(fileName);
+            List<string> failed = new List<string>();
             foreach (ITestController controller in handler.TestController)
             {
                 ITestSettingViewer viewer = controller.TestViewer as ITestSettingViewer;
-                viewer.ClearAll();
-                XmlNode record = controller.FindTestResultNode(xmlDoc);
-                if (record != null)
+                try
                 {
-                    viewer.LoadTestResult(controller, xmlDoc, record);
+                    viewer.ClearAll();
+                    XmlNode record = controller.FindTestResultNode(xmlDoc);
+                    if (record != null)
+                    {
+                        viewer.LoadTestResult(controller, xmlDoc, record);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failed.Add(controller.StandardName + " " + controller.Caption + ": " + ex.Message);
                 }
             }
+            return failed.ToArray();
         }
 
         /// <summary>
@@ -323,7 +335,11 @@ namespace MivoZa
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    LoadResults(dialog.FileName);
+                    string[] failed = LoadResults(dialog.FileName);
+                    if (failed.Length > 0)
+                    {
+                        Program.ShowMessageBox(this, string.Join(Environment.NewLine, failed), null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
             }
         }

@@ -362,28 +362,157 @@ namespace MivoZa
             arr.Add(new TestController_IEC_60601_2_47_201_15_4_3_101_1(doc4));
             #endregion
 
+            #region YY_0782
+            // Index 5 is the sixth name in the resource list.
+            XmlDocument doc5 = this.xmlDocuments[5];
+            arr.Add(new TestController_YY_0782_51_101_2_2_1(doc5));
+            arr.Add(new TestController_YY_0782_51_101_2_3(doc5));
+            arr.Add(new TestController_YY_0782_51_102_1(doc5));
+            arr.Add(new TestController_YY_0782_51_104_2(doc5));
+            arr.Add(new TestController_YY_0782_51_104_3(doc5));
+            arr.Add(new TestController_YY_0782_51_105_2(doc5));
+            arr.Add(new TestController_YY_0782_51_106_5(doc5));
+            arr.Add(new TestController_YY_0782_51_106_6(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_1_A(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_1_B(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_1_C(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_1_D(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_1_E(doc5));
+            arr.Add(new TestController_YY_0782_51_107_1_1_2(doc5));
+            arr.Add(new TestController_YY_0782_51_107_2_F20(doc5));
+            arr.Add(new TestController_YY_0782_51_107_2_F30(doc5));
+            arr.Add(new TestController_YY_0782_51_107_2_F40(doc5));
+            arr.Add(new TestController_YY_0782_51_107_3(doc5));
+            arr.Add(new TestController_YY_0782_51_108_4_1(doc5));
+            arr.Add(new TestController_YY_0782_51_108_4_4_sine(doc5));
+            arr.Add(new TestController_YY_0782_51_108_4_4_triangle(doc5));
+            arr.Add(new TestController_YY_0782_51_109_1(doc5));
+            arr.Add(new TestController_YY_0782_51_109_2(doc5));
+            #endregion
+
+            #region YY_0885
+            // Index 6 is the seventh name in the resource list.
+            XmlDocument doc6 = this.xmlDocuments[6];
+            arr.Add(new TestController_YY_0885_51_5_1_a(doc6));
+            arr.Add(new TestController_YY_0885_51_5_1_b(doc6));
+            arr.Add(new TestController_YY_0885_51_5_2(doc6));
+            arr.Add(new TestController_YY_0885_51_5_4(doc6));
+            arr.Add(new TestController_YY_0885_51_5_5(doc6));
+            arr.Add(new TestController_YY_0885_51_5_6(doc6));
+            arr.Add(new TestController_YY_0885_51_5_8(doc6));
+            arr.Add(new TestController_YY_0885_51_5_9_a(doc6));
+            arr.Add(new TestController_YY_0885_51_5_9_b(doc6));
+            arr.Add(new TestController_YY_0885_51_5_9_c(doc6));
+            arr.Add(new TestController_YY_0885_51_5_10(doc6));
+            arr.Add(new TestController_YY_0885_51_5_11_a(doc6));
+            arr.Add(new TestController_YY_0885_51_5_11_b(doc6));
+            arr.Add(new TestController_YY_0885_51_5_15(doc6));
+            #endregion
+
+            #region YY_1079
+            // Index 7 is the eighth name in the resource list.
+            XmlDocument doc7 = this.xmlDocuments[7];
+            arr.Add(new TestController_YY_1079_4_1_2_1_c(doc7));
+            arr.Add(new TestController_YY_1079_4_1_2_1_e(doc7));
+            arr.Add(new TestController_YY_1079_4_1_2_1_f(doc7));
+            arr.Add(new TestController_YY_1079_4_1_2_1_g(doc7));
+            arr.Add(new TestController_YY_1079_4_1_4(doc7));
+            arr.Add(new TestController_YY_1079_4_1_4_3(doc7));
+            arr.Add(new TestController_YY_1079_4_2_2(doc7));
+            arr.Add(new TestController_YY_1079_4_2_5_1_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_5_1_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_5_2(doc7));
+            arr.Add(new TestController_YY_1079_4_2_5_3(doc7));
+            arr.Add(new TestController_YY_1079_4_2_6(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_LowerBound(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_LowerBound30(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_LowerBound60(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_UpperBound120(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_UpperBound200(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_UpperBoundAdult(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_3_UpperBoundBaby(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_4(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_5(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_6(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_7_latched(doc7));
+            arr.Add(new TestController_YY_1079_4_2_7_7_nonlatched(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_1_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_1_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_1_c(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_1_d(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_2(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_4(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_5_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_5_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_5_c(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_6_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_6_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_7_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_7_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_a(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_b(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_c(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_d(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_e(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_f(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_g(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_8_h(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_9(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_11(doc7));
+            arr.Add(new TestController_YY_1079_4_2_8_12(doc7));
+            #endregion
+
+            #region YY_1139
+            // Index 8 is the ninth name in the resource list.
+            XmlDocument doc8 = this.xmlDocuments[8];
+            arr.Add(new TestController_YY_1139_4_2_3(doc8));
+            arr.Add(new TestController_YY_1139_4_2_4_1(doc8));
+            arr.Add(new TestController_YY_1139_4_2_4_4(doc8));
+            arr.Add(new TestController_YY_1139_4_2_5_a(doc8));
+            arr.Add(new TestController_YY_1139_4_2_5_b(doc8));
+            arr.Add(new TestController_YY_1139_4_2_5_c(doc8));
+            arr.Add(new TestController_YY_1139_4_2_6_3(doc8));
+            arr.Add(new TestController_YY_1139_4_2_6_4(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_1(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_a(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_b1(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_b2(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_c(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_d(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_2_e(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_3(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_4_a(doc8));
+            arr.Add(new TestController_YY_1139_4_2_7_4_b(doc8));
+            arr.Add(new TestController_YY_1139_4_2_8_rectangle(doc8));
+            arr.Add(new TestController_YY_1139_4_2_8_triangle(doc8));
+            arr.Add(new TestController_YY_1139_4_2_9(doc8));
+            arr.Add(new TestController_YY_1139_4_2_12_2(doc8));
+            arr.Add(new TestController_YY_1139_4_2_13_1(doc8));
+            arr.Add(new TestController_YY_1139_4_2_14_1(doc8));
+            arr.Add(new TestController_YY_1139_4_2_14_3_a(doc8));
+            arr.Add(new TestController_YY_1139_4_2_14_3_b(doc8));
+            #endregion
             #region YY_9706_247
             // This section reads xmlDocuments[9], the tenth name in the list built by
-            // InitAssistantDocument. The variable is named doc5, but the index, not the name,
-            // decides which specification is used, so reordering that list changes which document
-            // these procedures get.
-            XmlDocument doc5 = this.xmlDocuments[9];
-            arr.Add(new TestController_YY_9706_247_12_4_4_101_analogy(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_101_analogy_4hz(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_101_digital(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_101_digital_4hz(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_102(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_104(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_105(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_107(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_108_a(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_108_b(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_108_c(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_109_affected(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_109_visible(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_110(doc5));
-            arr.Add(new TestController_YY_9706_247_12_4_4_112(doc5));
-            arr.Add(new TestController_YY_9706_247_15_4_3_101_1(doc5));
+            // InitAssistantDocument, so reordering that list changes which document these
+            // procedures get.
+            XmlDocument doc9 = this.xmlDocuments[9];
+            arr.Add(new TestController_YY_9706_247_12_4_4_101_analogy(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_101_analogy_4hz(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_101_digital(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_101_digital_4hz(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_102(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_104(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_105(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_107(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_108_a(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_108_b(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_108_c(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_109_affected(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_109_visible(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_110(doc9));
+            arr.Add(new TestController_YY_9706_247_12_4_4_112(doc9));
+            arr.Add(new TestController_YY_9706_247_15_4_3_101_1(doc9));
             #endregion
 
             // The order of procedures in this array is the order of the Add calls above. The

@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MivoZa;
+using Xunit;
+
+namespace QuanoRa.Tests
+{
+    /// <summary>
+    /// Shared by the document tests: steps a clause's screen through its choices and checks the
+    /// clause's steps after each one.
+    /// </summary>
+    internal static class DocumentWalk
+    {
+        /// <summary>
+        /// Every result cell of every grid (its tab page selected first), then every radio choice.
+        /// Row-list grids choose no steps and are skipped.
+        /// </summary>
+        public static void Walk(ITestController controller)
+        {
+            List<Control> controls = All(controller.TestViewer).ToList();
+            foreach (DataGridView grid in controls.OfType<DataGridView>().Where(g => g.SelectionMode != DataGridViewSelectionMode.FullRowSelect))
+            {
+                TabPage page = grid.Parent as TabPage;
+                if (page != null)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+                foreach (DataGridViewCell cell in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.Visible))
+                {
+                    grid.CurrentCell = cell;
+                    Check(controller);
+                }
+            }
+            foreach (RadioButton radio in controls.OfType<RadioButton>())
+            {
+                radio.Checked = true;
+                Check(controller);
+            }
+        }
+
+        /// <summary>
+        /// Steps exist, every placeholder is filled, and per-row controllers get whole rows.
+        /// </summary>
+        public static void Check(ITestController controller)
+        {
+            ProcedureItem[] items = controller.ProcedureItem;
+            Assert.True(items.Length > 0, controller.Caption);
+            Assert.DoesNotContain(items, i => i.Value.Any(v => v.Contains("{")) || i.Description.Contains("{"));
+            object perRow = controller.GetType().GetField("EACH_TEST_PROCEDURE_COUNT", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            Assert.Equal(0, items.Length % (int)(perRow ?? 1));
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+    }
+}

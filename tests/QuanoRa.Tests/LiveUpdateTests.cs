@@ -1,0 +1,243 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ISP;
+using LiveUpdate;
+using MivoZa;
+using Xunit;
+
+namespace QuanoRa.Tests
+{
+    /// <summary>
+    /// The update server stand-in (python3 -m http.server, as stubs/update-server/serve.sh runs
+    /// it) on a free loopback port, serving a temporary folder; Settings.UpdateServerUrl points
+    /// at it while it lives.
+    /// </summary>
+    public sealed class UpdateServer : IDisposable
+    {
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        private readonly Process process;
+        private readonly string oldUrl;
+
+        public UpdateServer()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            process = Process.Start(new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 --directory " + folder + " " + port) { UseShellExecute = false });
+            string url = "http://127.0.0.1:" + port + "/";
+            // Mono's Settings.Save (MainForm's prompts call it) writes a setting never assigned as
+            // empty, which a later run reads: assign each its own value first.
+            foreach (SettingsProperty property in Settings.Properties)
+            {
+                Settings[property.Name] = Settings[property.Name];
+            }
+            oldUrl = (string)Settings["UpdateServerUrl"];
+            Settings["UpdateServerUrl"] = url;
+            Ui.WaitFor(() => { try { new WebClient().DownloadString(url); return true; } catch (WebException) { return false; } });
+        }
+
+        public static ApplicationSettingsBase Settings
+        {
+            get { return (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("QuanoRa.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        public void Write(string file, string text)
+        {
+            string path = Path.Combine(folder, file);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+        }
+
+        public void Stop()
+        {
+            if (!process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            Settings["UpdateServerUrl"] = oldUrl;
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// Opens and closes the program's modal dialogs from a test, on MainForm's thread.
+    /// </summary>
+    public static class Dialogs
+    {
+        /// <summary>
+        /// Starts open on MainForm's thread without waiting for it (it shows a modal dialog) and
+        /// waits for a T to open.
+        /// </summary>
+        public static T Open<T>(Action open) where T : Form
+        {
+            Ui.Form.BeginInvoke(open);
+            T form = null;
+            Ui.WaitFor(() => (form = Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// Opens a T through MainForm's system menu: WM_SYSCOMMAND with the item's id.
+        /// </summary>
+        public static T OpenBySysCommand<T>(int id) where T : Form
+        {
+            MethodInfo wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            return Open<T>(() => wndProc.Invoke(Ui.Form, new object[] { Message.Create(Ui.Form.Handle, 0x0112, (IntPtr)id, IntPtr.Zero) }));
+        }
+
+        public static Control Find(Form form, string name)
+        {
+            return Ui.Run(() => form.Controls.Find(name, true)[0]);
+        }
+
+        /// <summary>
+        /// Waits for a message box on MainForm's thread, closes it and returns its text.
+        /// </summary>
+        public static string CloseMessageBox()
+        {
+            Form box = null;
+            Ui.WaitFor(() => (box = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null);
+            return Ui.Run(() =>
+            {
+                box.Close();
+                // Mono's MessageBoxForm keeps the text in this field.
+                return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            });
+        }
+    }
+
+    public class LiveUpdateTests
+    {
+        private static string NextMinor(string version)
+        {
+            string[] parts = version.Split('.');
+            return parts[0] + "." + (int.Parse(parts[1]) + 1);
+        }
+
+        private static string Prompted(UpdateServer server, string latest, string ignoreVersion)
+        {
+            if (latest != null)
+            {
+                server.Write("firmware/latest.txt", latest + "\n");
+            }
+            string asked = null;
+            new FirmwareLiveUpdate { PromptUpdate = v => { asked = v; return DialogResult.No; } }.CheckLatestVersionThread(ignoreVersion);
+            return asked;
+        }
+
+        [Fact]
+        public void FirmwareCheckPromptsOnlyForANewerVersionNotIgnored()
+        {
+            string local = Ui.Run(() => Ui.Form.FWVersion);
+            string newer = NextMinor(local);
+            string older = (int.Parse(local.Split('.')[0]) - 1) + "." + local.Split('.')[1];
+            using (UpdateServer server = new UpdateServer())
+            {
+                Assert.Equal(newer, Prompted(server, newer, ""));
+                Assert.Null(Prompted(server, local, ""));
+                Assert.Null(Prompted(server, newer, newer));
+                Assert.Null(Prompted(server, older, ""));
+                server.Stop();
+                Assert.Null(Prompted(server, null, ""));
+            }
+        }
+
+        [Fact]
+        public void YesInstallsTheServersFirmwareImage()
+        {
+            string log = Stub.StartLog();
+            string local = Ui.Run(() => Ui.Form.FWVersion);
+            string newer = NextMinor(local);
+            HW_INFORMATION before;
+            Device.GetHWInformation(out before);
+            string[] lines;
+            using (UpdateServer server = new UpdateServer())
+            {
+                server.Write("firmware/latest.txt", newer);
+                server.Write("firmware/" + newer + ".bin", newer + "\nimage\n");
+                FirmwareLiveUpdate liveUpdate = new FirmwareLiveUpdate { PromptUpdate = v => DialogResult.Yes };
+                Thread check = new Thread(() => liveUpdate.CheckLatestVersionThread(""));
+                check.Start();
+                Assert.Contains("updated to " + newer + ".0", Dialogs.CloseMessageBox());
+                Assert.True(check.Join(20000));
+                Ui.WaitFor(() => Ui.Run(() => Ui.Form.FWVersion) == newer);
+                lines = Stub.ReadLog(log);
+
+                // Put the stand-in's firmware back for the other tests.
+                server.Write("firmware/latest.txt", local);
+                string image = Path.GetTempFileName();
+                File.WriteAllText(image, string.Join(".", before.FWMajorVersion, before.FWMinorVersion, before.FWBuildVersion, before.FWBuildDate));
+                int major = 0, minor = 0, build = 0, date = 0;
+                Assert.Equal(0, Device.LoadFirmwareFile(image, ref major, ref minor, ref build, ref date));
+                Assert.Equal(0, Device.BurnFirmware(IntPtr.Zero));
+                Ui.Run(() => Ui.Form.ReconnectUSB());
+                Ui.WaitFor(() => Ui.Run(() => Ui.Form.FWVersion) == local);
+            }
+            Assert.Contains(lines, l => l.StartsWith("LoadFirmwareFile(") && l.EndsWith(newer + ".bin)"));
+            Assert.Equal(new[] { "Erase", "WriteWord", "ReadWord", "Update", "WaitReconnect", "BurnCompleted" }.Select(s => "BurnFirmware(" + s + ",100)"), lines.Where(l => l.StartsWith("BurnFirmware(")));
+        }
+
+        [Fact]
+        public void ConnectPromptsAndNoWithIgnoreStoresTheVersion()
+        {
+            string newer = NextMinor(Ui.Run(() => Ui.Form.FWVersion));
+            using (UpdateServer server = new UpdateServer())
+            {
+                server.Write("firmware/latest.txt", newer);
+                LiveUpdateConfirmForm confirm = Dialogs.Open<LiveUpdateConfirmForm>(() => Ui.Form.ReconnectUSB());
+                Assert.Contains("(ver." + newer + ")", Dialogs.Find(confirm, "labelMessage").Text);
+                Ui.Run(() =>
+                {
+                    ((CheckBox)Dialogs.Find(confirm, "checkBoxIgnore")).Checked = true;
+                    ((Button)Dialogs.Find(confirm, "buttonNo")).PerformClick();
+                });
+                Ui.WaitFor(() => (string)UpdateServer.Settings["IgnoreVersionFW"] == newer);
+            }
+            UpdateServer.Settings["IgnoreVersionFW"] = "";
+            UpdateServer.Settings.Save();
+        }
+
+        [Fact]
+        public void CheckUpdateCommandShowsBothVersionsUpToDate()
+        {
+            string local = Ui.Run(() => Ui.Form.FWVersion);
+            using (UpdateServer server = new UpdateServer())
+            {
+                server.Write("firmware/latest.txt", local);
+                server.Write("tool/latest.txt", "1.0.0.0");
+                CheckUpdateForm form = Dialogs.OpenBySysCommand<CheckUpdateForm>(33);
+                Ui.WaitFor(() => Dialogs.Find(form, "labelFWStatus").Text != "Checking...");
+                Assert.Equal("Tool version: 1.0.0.0", Dialogs.Find(form, "labelToolVersion").Text);
+                Assert.Equal("Firmware version: " + local, Dialogs.Find(form, "labelFWVersion").Text);
+                Assert.Equal("Up to date.", Dialogs.Find(form, "labelToolStatus").Text);
+                Assert.Equal("Up to date.", Dialogs.Find(form, "labelFWStatus").Text);
+                Ui.Run(() => form.Close());
+            }
+        }
+
+        [Fact]
+        public void MissingFirmwareImageIsReportedNotThrown()
+        {
+            Ui.Run(() => { });
+            Thread update = new Thread(() => FirmwareUpdate.Update("/nonexistent/fw.bin"));
+            update.Start();
+            Assert.Contains("cannot be loaded", Dialogs.CloseMessageBox());
+            Assert.True(update.Join(20000));
+        }
+    }
+}

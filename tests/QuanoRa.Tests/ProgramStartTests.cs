@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using MivoZa;
+using Win32Ex;
+using Xunit;
+
+namespace QuanoRa.Tests
+{
+    /// <summary>
+    /// The system-menu commands, sent to the real MainForm as WM_SYSCOMMAND; the menu table is read
+    /// back from the Win32 stand-in (stubs/win32/win32.c), the device is the device stand-in.
+    /// </summary>
+    public class ProgramStartTests
+    {
+        [DllImport("libwin32stub.so")]
+        private static extern int StubMenuLabel(IntPtr menu, int id, byte[] buf, int len);
+
+        [DllImport("libwin32stub.so")]
+        private static extern int StubMenuChecked(IntPtr menu, int id);
+
+        [DllImport("device.wtq")]
+        private static extern void StubSetConnected(int connected);
+
+        private static string Label(IntPtr menu, int id)
+        {
+            byte[] buf = new byte[256];
+            int length = StubMenuLabel(menu, id, buf, buf.Length);
+            return Encoding.UTF8.GetString(buf, 0, Math.Max(length, 0));
+        }
+
+        /// <summary>
+        /// MainForm's handling of WM_SYSCOMMAND with the item's id, as the system menu sends it; run
+        /// on MainForm's thread with Ui.Run, or posted with BeginInvoke when it opens a modal dialog.
+        /// </summary>
+        private static Action SysCommand(int id)
+        {
+            MethodInfo wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            return () => wndProc.Invoke(Ui.Form, new object[] { Message.Create(Ui.Form.Handle, 0x0112, (IntPtr)id, IntPtr.Zero) });
+        }
+
+        [Fact]
+        public void LanguageCommandsRelabelTheMenuAndStoreTheLanguage()
+        {
+            IntPtr menu = Ui.Run(() => WindowAPI.GetSystemMenu(Ui.Form.Handle, false));
+            IntPtr langMenu = WindowAPI.GetSubMenu(menu, 6);
+            string[][] cases = { new[] { "18", "zh-CN", "语言", "关于…" }, new[] { "19", "zh-TW", "語言", "關於…" }, new[] { "17", "en", "Language", "About…" } };
+            foreach (string[] c in cases)
+            {
+                Ui.Run(SysCommand(int.Parse(c[0])));
+                Assert.Equal(c[1], MainForm.Language);
+                Assert.Equal(c[3], Label(menu, 50));
+                Assert.Equal(c[2], Label(menu, langMenu.ToInt32()));
+                Assert.Equal(new[] { c[0] == "17", c[0] == "18", c[0] == "19" }, new[] { 17, 18, 19 }.Select(id => StubMenuChecked(langMenu, id) == 1));
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheDeviceVersions()
+        {
+            Ui.Form.BeginInvoke(SysCommand(50));
+            AboutBox about = null;
+            Ui.WaitFor(() => (about = Ui.Run(() => Application.OpenForms.OfType<AboutBox>().FirstOrDefault())) != null);
+            string[] shown = Ui.Run(() => new[] { "label_HWVer", "label_FWVer", "buttonUpdateFW" }
+                .Select(name => about.Controls[name]).Select(c => c.Visible + " " + c.Text).ToArray());
+            Ui.Run(() => about.Close());
+            Assert.Equal(new[] { "True H/W Version: 1.3", "True F/W Version: 2.5.0", "True Update F/W" }, shown);
+        }
+
+        // Mono 6.8 never runs xdg-open for Process.Start(url): after the URL itself fails to start,
+        // it gives up with "Cannot find the specified file" (mono/mono#19836), and the program's
+        // call stays as it is.
+        [Fact(Skip = "Mono 6.8 Process.Start(url) does not reach xdg-open (mono/mono#19836)")]
+        public void HelpAndFeedbackOpensTheUrlWithTheVersions()
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Ui.Run(SysCommand(49));
+            Ui.WaitFor(() => File.ReadAllText(log) != "");
+            Assert.Equal("https://www.support.example/en/request/3/list?cat=7&content=HardwareVersion:1.3%0aFirmwareVersion:2.5%0aSoftwareVersion:1.0.0.0&pt[1]=SECG 5.0 AIO&pn[1]=SECG50-STUB-0001&num[1]=1\n", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void TitleShowsADisconnect()
+        {
+            Assert.Equal("MivoZa Standard Assistant (Device CONNECTED)    SECG50-STUB-0001", Ui.Run(() => Ui.Form.Text));
+            StubSetConnected(0);
+            Ui.WaitFor(() => Ui.Run(() => Ui.Form.Text) == "MivoZa Standard Assistant (Device DISCONNECTED)");
+            StubSetConnected(1);
+            Ui.WaitFor(() => Ui.Run(() => Ui.Form.Connected));
+        }
+    }
+}
