@@ -51,10 +51,17 @@ namespace ISP
             BurnFirmwareCallback cb = (state, percent) =>
                 labelStage.BeginInvoke(new Action(() => labelStage.Text = state + " " + percent + "%"));
             int result = -1;
+            bool done = false;
+            // The window stays until the burn has returned.
+            progressForm.FormClosing += (sender, e) => e.Cancel = !done;
             progressForm.Shown += (sender, e) => new Thread(() =>
             {
                 result = Device.BurnFirmware(Marshal.GetFunctionPointerForDelegate(cb));
-                progressForm.BeginInvoke(new Action(progressForm.Close));
+                progressForm.BeginInvoke(new Action(() =>
+                {
+                    done = true;
+                    progressForm.Close();
+                }));
             })
             { IsBackground = true }.Start();
             progressForm.ShowDialog(mainForm);

@@ -15,7 +15,8 @@ namespace QuanoRa.Tests
     {
         /// <summary>
         /// Every result cell of every grid (its tab page selected first), then every radio choice.
-        /// Row-list grids choose no steps and are skipped.
+        /// Row-list grids choose no steps and are skipped, and so are read-only cells, which the
+        /// screens leave as soon as they are entered.
         /// </summary>
         public static void Walk(ITestController controller)
         {
@@ -27,9 +28,10 @@ namespace QuanoRa.Tests
                 {
                     ((TabControl)page.Parent).SelectedTab = page;
                 }
-                foreach (DataGridViewCell cell in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.Visible))
+                // Cells are looked up afresh: some screens swap a cell's type as others change.
+                foreach (var at in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.Visible && !c.ReadOnly).Select(c => new { c.ColumnIndex, c.RowIndex }).ToList())
                 {
-                    grid.CurrentCell = cell;
+                    grid.CurrentCell = grid[at.ColumnIndex, at.RowIndex];
                     Check(controller);
                 }
             }
@@ -38,6 +40,7 @@ namespace QuanoRa.Tests
                 radio.Checked = true;
                 Check(controller);
             }
+            Check(controller);
         }
 
         /// <summary>
