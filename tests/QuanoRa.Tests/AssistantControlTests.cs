@@ -60,6 +60,41 @@ namespace QuanoRa.Tests
             Assert.Equal(new[] { "SECGResetAllLeadOff()", "SECGSetOutputLead(0,1)", "SECGSetDCOffsetVariableMode(1)", "SECGSetDCOffset(500)", "SECGResetAllLeadOff()" }, Stub.ReadLog(log));
         }
 
+        /// <summary>
+        /// One clause of each standard, run from its screen through the engine against the device
+        /// stand-in with the screen's default settings, answering Next until the run ends.
+        /// </summary>
+        [Theory]
+        [InlineData("GB 9706.225:2021", "201.12.4.105.3", "SECGResetAllLeadOff()|SECGSetOutputFunction(17)|SECGSetANE20000Lead(0)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("GB 9706.227:2021", "201.12.1.101.1", "SECGResetAllLeadOff()|SECGSetOutputFunction(2)|SECGSetFrequency(2)|SECGSetAmplitude(2)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("IEC 60601-2-25:2011", "201.12.4.102.4", "SECGResetAllLeadOff()|SECGSetOutputLead(0,1)|SECGSetDCOffsetVariableMode(1)|SECGSetDCOffset(300)|SECGResetAllLeadOff()")]
+        [InlineData("IEC 60601-2-27:2011", "201.12.1.101.16", "SECGResetAllLeadOff()|SECGSetOutputFunction(2)|SECGSetFrequency(10)|SECGSetAmplitude(4)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("IEC 60601-2-47:2012", "201.12.4.4.104", "SECGResetAllLeadOff()|SECGSetOutputFunction(1)|SECGSetFrequency(10)|SECGSetAmplitude(2)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("YY 0782:2010", "51.106.5", "SECGResetAllLeadOff()|SECGSetOutputFunction(1)|SECGSetFrequency(10)|SECGSetAmplitude(2)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("YY 0885:2013", "51.5.10", "SECGResetAllLeadOff()|SECGSetOutputFunction(1)|SECGSetFrequency(10)|SECGSetAmplitude(0.02)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("YY 1079:2008", "4.2.5.1 a)", "SECGResetAllLeadOff()|SECGSetOutputFunction(7)|SECGSetAmplitude(0.5)|SECGSetQRSDuration(40)|SECGSetFrequency(0.5)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("YY 1139:2013", "4.2.7.1", "SECGResetAllLeadOff()|SECGSetOutputFunction(2)|SECGSetFrequency(2)|SECGSetAmplitude(10)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        [InlineData("YY 9706.247:2021", "201.12.4.4.104", "SECGResetAllLeadOff()|SECGSetOutputFunction(1)|SECGSetFrequency(10)|SECGSetAmplitude(2)|SECGSetOutputLead(0,1)|SECGResetAllLeadOff()")]
+        public void EachStandardsClauseRunsItsScreensSettings(string standard, string clause, string expected)
+        {
+            AssistantControl control = Main;
+            Select(control, standard, clause);
+            string log = Stub.StartLog();
+
+            Ui.Run(() => control.Run());
+            while (!Ui.Run(() => Find<Button>(control, "btnRun").Enabled))
+            {
+                if (Ui.Run(() => Find<Button>(control, "btnNext").Enabled))
+                {
+                    Ui.Run(() => control.Next());
+                }
+                System.Threading.Thread.Sleep(50);
+            }
+
+            Assert.False(IAssistantDevice.Stopped);
+            Assert.Equal(expected, string.Join("|", Stub.ReadLog(log)));
+        }
+
         [Fact]
         public void StopMidRunUnlocksTheScreen()
         {

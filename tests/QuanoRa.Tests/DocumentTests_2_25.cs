@@ -22,13 +22,9 @@ namespace QuanoRa.Tests
                 Assert.Equal(42, controllers.Count);
                 foreach (ITestController controller in controllers)
                 {
+                    // A shown screen has a window handle; some grids post their cell moves to it.
+                    Assert.NotEqual(System.IntPtr.Zero, controller.TestViewer.Handle);
                     List<Control> controls = All(controller.TestViewer).ToList();
-                    Check(controller);
-                    foreach (RadioButton radio in controls.OfType<RadioButton>())
-                    {
-                        radio.Checked = true;
-                        Check(controller);
-                    }
                     foreach (DataGridView grid in controls.OfType<DataGridView>())
                     {
                         foreach (DataGridViewCell cell in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.Visible))
@@ -37,6 +33,12 @@ namespace QuanoRa.Tests
                             Check(controller);
                         }
                     }
+                    foreach (RadioButton radio in controls.OfType<RadioButton>())
+                    {
+                        radio.Checked = true;
+                        Check(controller);
+                    }
+                    Check(controller);
                 }
             });
         }

@@ -29,10 +29,17 @@ namespace QuanoRa.Tests
                     ((TabControl)page.Parent).SelectedTab = page;
                 }
                 // Cells are looked up afresh: some screens swap a cell's type as others change.
-                foreach (var at in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.Visible && !c.ReadOnly).Select(c => new { c.ColumnIndex, c.RowIndex }).ToList())
+                for (int row = 0; row < grid.RowCount; row++)
                 {
-                    grid.CurrentCell = grid[at.ColumnIndex, at.RowIndex];
-                    Check(controller);
+                    for (int column = 1; column < grid.ColumnCount; column++)
+                    {
+                        DataGridViewCell cell = grid[column, row];
+                        if (cell.Visible && !cell.ReadOnly && !grid.Rows[row].IsNewRow)
+                        {
+                            grid.CurrentCell = cell;
+                            Check(controller);
+                        }
+                    }
                 }
             }
             foreach (RadioButton radio in controls.OfType<RadioButton>())
