@@ -28,6 +28,9 @@ namespace QuanoRa.Tests
                 foreach (ITestController controller in controllers)
                 {
                     List<Control> controls = All(controller.TestViewer).ToList();
+                    // Screens that move the current cell off the label column do it by BeginInvoke,
+                    // which needs a window handle.
+                    IntPtr handle = controller.TestViewer.Handle;
                     // Row-list grids (pacing, heart rate accuracy) choose no steps, and picking a
                     // later row there asks where to start.
                     foreach (DataGridView grid in controls.OfType<DataGridView>().Where(g => g.SelectionMode != DataGridViewSelectionMode.FullRowSelect))
