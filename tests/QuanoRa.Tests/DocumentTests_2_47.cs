@@ -24,7 +24,7 @@ namespace QuanoRa.Tests
                 foreach (ITestController controller in controllers)
                 {
                     Assert.NotEmpty(controller.ProcedureItem);
-                    List<Control> controls = All(controller.TestViewer).ToList();
+                    List<Control> controls = DocumentWalk.All(controller.TestViewer).ToList();
                     // Both states of each box; ticked last, so the rows and columns it adds are walked.
                     foreach (CheckBox box in controls.OfType<CheckBox>())
                     {
@@ -42,7 +42,7 @@ namespace QuanoRa.Tests
                             tabs.SelectedIndex = page;
                         }
                         // Mono keeps the cells that the skew screens swap in beside the row's own.
-                        foreach (DataGridView grid in All(tabs == null ? controller.TestViewer : tabs.TabPages[page]).OfType<DataGridView>())
+                        foreach (DataGridView grid in DocumentWalk.All(tabs == null ? controller.TestViewer : tabs.TabPages[page]).OfType<DataGridView>())
                         {
                             foreach (DataGridViewCell cell in grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.ColumnIndex > 0 && c.ColumnIndex < grid.ColumnCount && c.Visible && !c.ReadOnly))
                             {
@@ -60,11 +60,6 @@ namespace QuanoRa.Tests
             ProcedureItem[] items = controller.ProcedureItem;
             Assert.True(items.Length > 0, controller.Caption);
             Assert.DoesNotContain(items, i => i.Value.Any(v => v == "" || v.Contains("{")) || i.Description.Contains("{"));
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
     }
 }

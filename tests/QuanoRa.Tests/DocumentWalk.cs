@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -8,18 +9,20 @@ using Xunit;
 namespace QuanoRa.Tests
 {
     /// <summary>
-    /// Shared by the document tests: steps a clause's screen through its choices and checks the
-    /// clause's steps after each one.
+    /// Steps a clause's screen through its choices and checks the clause's steps after each one.
     /// </summary>
     internal static class DocumentWalk
     {
         /// <summary>
-        /// Every result cell of every grid (its tab page selected first), then every radio choice.
-        /// Row-list grids choose no steps and are skipped, and so are read-only cells, which the
-        /// screens leave as soon as they are entered.
+        /// Every result cell of every grid (its tab page selected
+        /// first), every radio choice and every Test button. Row-list grids choose no steps and are
+        /// skipped, and so are read-only cells, which the screens leave as soon as they are entered.
         /// </summary>
         public static void Walk(ITestController controller)
         {
+            // Screens that move the current cell off the label column do it by BeginInvoke, which
+            // needs a window handle.
+            IntPtr handle = controller.TestViewer.Handle;
             List<Control> controls = All(controller.TestViewer).ToList();
             foreach (DataGridView grid in controls.OfType<DataGridView>().Where(g => g.SelectionMode != DataGridViewSelectionMode.FullRowSelect))
             {
@@ -45,6 +48,13 @@ namespace QuanoRa.Tests
             foreach (RadioButton radio in controls.OfType<RadioButton>())
             {
                 radio.Checked = true;
+                Check(controller);
+            }
+            // The screens are never shown, so Button.PerformClick would do nothing.
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (Button button in controls.OfType<Button>().Where(b => b.Name == "btnTest"))
+            {
+                click.Invoke(button, new object[] { EventArgs.Empty });
                 Check(controller);
             }
             Check(controller);

@@ -6,26 +6,29 @@ using Xunit;
 
 namespace QuanoRa.Tests
 {
-    public class DocumentTests_YY1079_1139
+    public class DocumentTests
     {
         /// <summary>
-        /// Every YY 1079 and YY 1139 clause gives steps, with every placeholder filled, for each
-        /// tab, result cell and radio choice its screen offers, and with no cell chosen where the
-        /// screen then still names a case.
+        /// Every clause that AssistantHandler registers for the standards gives steps, with every
+        /// placeholder filled, for each choice its screen offers; where the screen names a case
+        /// with no cell chosen, that case has steps too.
         /// </summary>
-        [Fact]
-        public void EveryClauseHasStepsForEveryScreenChoice()
+        [Theory]
+        [InlineData("GB 9706.225:2021", "IEC 60601-2-25:2011", 42, false)]
+        [InlineData("GB 9706.227:2021", "IEC 60601-2-27:2011", 68, false)]
+        [InlineData("YY 0782:2010", "YY 0885:2013", 37, true)]
+        [InlineData("YY 1079:2008", "YY 1139:2013", 74, true)]
+        public void EveryClauseHasStepsForEveryScreenChoice(string standard1, string standard2, int count, bool noCellCase)
         {
             Ui.Run(() =>
             {
-                var standards = new[] { "YY 1079:2008", "YY 1139:2013" };
-                var controllers = new AssistantHandler().TestController.Where(c => standards.Contains(c.StandardName)).ToList();
-                Assert.Equal(74, controllers.Count);
+                var controllers = new AssistantHandler().TestController.Where(c => c.StandardName == standard1 || c.StandardName == standard2).ToList();
+                Assert.Equal(count, controllers.Count);
                 foreach (ITestController controller in controllers)
                 {
                     DocumentWalk.Walk(controller);
                     PropertyInfo testItem = controller.TestViewer.GetType().GetProperty("TestItem");
-                    if (testItem != null)
+                    if (noCellCase && testItem != null)
                     {
                         foreach (DataGridView grid in DocumentWalk.All(controller.TestViewer).OfType<DataGridView>())
                         {
@@ -33,7 +36,7 @@ namespace QuanoRa.Tests
                         }
                         // Screens that need a cell to name their case fail on their own; the rest
                         // must still find steps.
-                        if (NoCellCase(controller.TestViewer, testItem))
+                        if (NamesACase(controller.TestViewer, testItem))
                         {
                             DocumentWalk.Check(controller);
                         }
@@ -42,7 +45,7 @@ namespace QuanoRa.Tests
             });
         }
 
-        private static bool NoCellCase(Control viewer, PropertyInfo testItem)
+        private static bool NamesACase(Control viewer, PropertyInfo testItem)
         {
             try
             {
