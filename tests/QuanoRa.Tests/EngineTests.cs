@@ -54,9 +54,7 @@ namespace QuanoRa.Tests
         {
             string log = Stub.StartLog();
             var control = RunSteps(new AssistantDeviceSECG50(), "<ProcedureItem name=\"SetOutputFunction\" value=\"NoSuchFunction\"/>");
-            Form box = null;
-            Ui.WaitFor(() => (box = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Ui.Form))) != null);
-            Ui.Run(() => box.Close());
+            Assert.Contains("NoSuchFunction", Dialogs.CloseMessageBox());
 
             Assert.True(control.Finished.WaitOne(10000));
             Assert.True(IAssistantDevice.Stopped);

@@ -74,53 +74,6 @@ namespace QuanoRa.Tests
         }
     }
 
-    /// <summary>
-    /// Opens and closes the program's modal dialogs from a test, on MainForm's thread.
-    /// </summary>
-    public static class Dialogs
-    {
-        /// <summary>
-        /// Starts open on MainForm's thread without waiting for it (it shows a modal dialog) and
-        /// waits for a T to open.
-        /// </summary>
-        public static T Open<T>(Action open) where T : Form
-        {
-            Ui.Form.BeginInvoke(open);
-            T form = null;
-            Ui.WaitFor(() => (form = Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null);
-            return form;
-        }
-
-        /// <summary>
-        /// Opens a T through MainForm's system menu: WM_SYSCOMMAND with the item's id.
-        /// </summary>
-        public static T OpenBySysCommand<T>(int id) where T : Form
-        {
-            MethodInfo wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            return Open<T>(() => wndProc.Invoke(Ui.Form, new object[] { Message.Create(Ui.Form.Handle, 0x0112, (IntPtr)id, IntPtr.Zero) }));
-        }
-
-        public static Control Find(Form form, string name)
-        {
-            return Ui.Run(() => form.Controls.Find(name, true)[0]);
-        }
-
-        /// <summary>
-        /// Waits for a message box on MainForm's thread, closes it and returns its text.
-        /// </summary>
-        public static string CloseMessageBox()
-        {
-            Form box = null;
-            Ui.WaitFor(() => (box = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null);
-            return Ui.Run(() =>
-            {
-                box.Close();
-                // Mono's MessageBoxForm keeps the text in this field.
-                return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            });
-        }
-    }
-
     public class LiveUpdateTests
     {
         private static string NextMinor(string version)

@@ -37,12 +37,6 @@ namespace QuanoRa.Tests
         /// MainForm's handling of WM_SYSCOMMAND with the item's id, as the system menu sends it; run
         /// on MainForm's thread with Ui.Run, or posted with BeginInvoke when it opens a modal dialog.
         /// </summary>
-        private static Action SysCommand(int id)
-        {
-            MethodInfo wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            return () => wndProc.Invoke(Ui.Form, new object[] { Message.Create(Ui.Form.Handle, 0x0112, (IntPtr)id, IntPtr.Zero) });
-        }
-
         [Fact]
         public void LanguageCommandsRelabelTheMenuAndStoreTheLanguage()
         {
@@ -51,7 +45,7 @@ namespace QuanoRa.Tests
             string[][] cases = { new[] { "18", "zh-CN", "语言", "关于…" }, new[] { "19", "zh-TW", "語言", "關於…" }, new[] { "17", "en", "Language", "About…" } };
             foreach (string[] c in cases)
             {
-                Ui.Run(SysCommand(int.Parse(c[0])));
+                Ui.Run(Ui.SysCommand(int.Parse(c[0])));
                 Assert.Equal(c[1], MainForm.Language);
                 Assert.Equal(c[3], Label(menu, 50));
                 Assert.Equal(c[2], Label(menu, langMenu.ToInt32()));
@@ -62,9 +56,7 @@ namespace QuanoRa.Tests
         [Fact]
         public void AboutShowsTheDeviceVersions()
         {
-            Ui.Form.BeginInvoke(SysCommand(50));
-            AboutBox about = null;
-            Ui.WaitFor(() => (about = Ui.Run(() => Application.OpenForms.OfType<AboutBox>().FirstOrDefault())) != null);
+            AboutBox about = Dialogs.OpenBySysCommand<AboutBox>(50);
             string[] shown = Ui.Run(() => new[] { "label_HWVer", "label_FWVer", "buttonUpdateFW" }
                 .Select(name => about.Controls[name]).Select(c => c.Visible + " " + c.Text).ToArray());
             Ui.Run(() => about.Close());
@@ -81,7 +73,7 @@ namespace QuanoRa.Tests
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
             Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
-            Ui.Run(SysCommand(49));
+            Ui.Run(Ui.SysCommand(49));
             Ui.WaitFor(() => File.ReadAllText(log) != "");
             Assert.Equal("https://www.support.example/en/request/3/list?cat=7&content=HardwareVersion:1.3%0aFirmwareVersion:2.5%0aSoftwareVersion:1.0.0.0&pt[1]=SECG 5.0 AIO&pn[1]=SECG50-STUB-0001&num[1]=1\n", File.ReadAllText(log));
         }

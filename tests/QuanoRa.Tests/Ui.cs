@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using QuanoRa;
@@ -50,6 +52,15 @@ namespace QuanoRa.Tests
         }
 
         /// <summary>
+        /// A system menu command as MainForm receives it: WM_SYSCOMMAND with the item's id.
+        /// </summary>
+        public static Action SysCommand(int id)
+        {
+            MethodInfo wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            return () => wndProc.Invoke(Form, new object[] { Message.Create(Form.Handle, 0x0112, (IntPtr)id, IntPtr.Zero) });
+        }
+
+        /// <summary>
         /// Waits up to 20 s for a condition, letting the UI thread work meanwhile.
         /// </summary>
         public static void WaitFor(Func<bool> condition)
@@ -60,6 +71,52 @@ namespace QuanoRa.Tests
                 Assert.True(DateTime.Now < end, "timed out");
                 Thread.Sleep(50);
             }
+        }
+    }
+
+    /// <summary>
+    /// Opens and closes the program's modal dialogs from a test, on MainForm's thread.
+    /// </summary>
+    public static class Dialogs
+    {
+        /// <summary>
+        /// Starts open on MainForm's thread without waiting for it (it shows a modal dialog) and
+        /// waits for a T to open.
+        /// </summary>
+        public static T Open<T>(Action open) where T : Form
+        {
+            Ui.Form.BeginInvoke(open);
+            T form = null;
+            Ui.WaitFor(() => (form = Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// Opens a T through MainForm's system menu: WM_SYSCOMMAND with the item's id.
+        /// </summary>
+        public static T OpenBySysCommand<T>(int id) where T : Form
+        {
+            return Open<T>(Ui.SysCommand(id));
+        }
+
+        public static Control Find(Form form, string name)
+        {
+            return Ui.Run(() => form.Controls.Find(name, true)[0]);
+        }
+
+        /// <summary>
+        /// Waits for a message box on MainForm's thread, closes it and returns its text.
+        /// </summary>
+        public static string CloseMessageBox()
+        {
+            Form box = null;
+            Ui.WaitFor(() => (box = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null);
+            return Ui.Run(() =>
+            {
+                box.Close();
+                // Mono's MessageBoxForm keeps the text in this field.
+                return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            });
         }
     }
 }
