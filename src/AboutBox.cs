@@ -103,7 +103,7 @@ namespace MivoZa
                 this.labelUrlLink.LinkVisited = true;
                 // Opens the label's text with the shell's default handler; any failure is caught
                 // and shown in a message box.
-                System.Diagnostics.Process.Start(this.labelUrlLink.Text);
+                Utils.OpenUrl(this.labelUrlLink.Text);
             }
             catch (Exception ex)
             {
@@ -130,22 +130,22 @@ namespace MivoZa
 
         private void onWebClick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.vendor.example/en");
+            Utils.OpenUrl("https://www.vendor.example/en");
         }
 
         private void onFBClick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.facebook.com/examplevendor/");
+            Utils.OpenUrl("https://www.facebook.com/examplevendor/");
         }
 
         private void onLinkinClick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.linkedin.com/company/examplevendor");
+            Utils.OpenUrl("https://www.linkedin.com/company/examplevendor");
         }
 
         private void onYoutubeClick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.youtube.com/channel/EXAMPLE_CHANNEL_ID");
+            Utils.OpenUrl("https://www.youtube.com/channel/EXAMPLE_CHANNEL_ID");
         }
 
         /// <summary>

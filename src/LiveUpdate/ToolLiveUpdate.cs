@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using QuanoRa;
 
 namespace LiveUpdate
@@ -21,7 +20,7 @@ namespace LiveUpdate
 
         protected override void Install(string version)
         {
-            Process.Start(ServerUrl + Folder + version + "/");
+            Utils.OpenUrl(ServerUrl + Folder + version + "/");
         }
     }
 }

@@ -552,14 +552,14 @@ namespace QuanoRa
             {
                 // Only the software version is sent while no device is connected.
                 string param = "SoftwareVersion:" + Program.AssemblyFileVersion;
-                System.Diagnostics.Process.Start(url + param);
+                Utils.OpenUrl(url + param);
                 return;
             }
 
             // %0a is a URL-encoded line break separating the lines of the prefilled content.
             string content = "HardwareVersion:" + HWVersion + "%0aFirmwareVersion:" + FWVersion + "%0aSoftwareVersion:" + Program.AssemblyFileVersion;
             url = url + content + "&pt[1]=SECG 5.0 AIO&pn[1]=" + Device.GetSerialNumber() + "&num[1]=1";
-            System.Diagnostics.Process.Start(url);
+            Utils.OpenUrl(url);
         }
 
 

@@ -45,6 +45,20 @@ namespace QuanoRa
             return Utils.DataFolder() + "assistant";
         }
 
+        // Opens the URL in the browser. On Unix, where Mono's Process.Start(url) cannot open a URL,
+        // xdg-open is started with it.
+        public static void OpenUrl(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+        }
+
         // arg server the version number getting from server
         // arg tool the version number of this tool
         // Return  -1 if sever version is lower than tool. 

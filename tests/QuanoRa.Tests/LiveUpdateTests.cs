@@ -34,12 +34,6 @@ namespace QuanoRa.Tests
             listener.Stop();
             process = Process.Start(new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 --directory " + folder + " " + port) { UseShellExecute = false });
             string url = "http://127.0.0.1:" + port + "/";
-            // Mono's Settings.Save (MainForm's prompts call it) writes a setting never assigned as
-            // empty, which a later run reads: assign each its own value first.
-            foreach (SettingsProperty property in Settings.Properties)
-            {
-                Settings[property.Name] = Settings[property.Name];
-            }
             oldUrl = (string)Settings["UpdateServerUrl"];
             Settings["UpdateServerUrl"] = url;
             Ui.WaitFor(() => { try { new WebClient().DownloadString(url); return true; } catch (WebException) { return false; } });
@@ -160,6 +154,11 @@ namespace QuanoRa.Tests
                     ((Button)Dialogs.Find(confirm, "buttonNo")).PerformClick();
                 });
                 Ui.WaitFor(() => (string)UpdateServer.Settings["IgnoreVersionFW"] == newer);
+                // As the next start reads them: the saved file keeps the other settings too. Mono's
+                // Reload is not synchronized; the lock keeps the check threads' reads out of it.
+                Ui.Run(() => { lock (UpdateServer.Settings) UpdateServer.Settings.Reload(); });
+                Assert.Equal(newer, UpdateServer.Settings["IgnoreVersionFW"]);
+                Assert.Equal("Assistant_version_1.1.xslt", UpdateServer.Settings["AssistantFileName"]);
             }
             UpdateServer.Settings["IgnoreVersionFW"] = "";
             UpdateServer.Settings.Save();

@@ -63,19 +63,39 @@ namespace QuanoRa.Tests
             Assert.Equal(new[] { "True H/W Version: 1.3", "True F/W Version: 2.5.0", "True Update F/W" }, shown);
         }
 
-        // Mono 6.8 never runs xdg-open for Process.Start(url): after the URL itself fails to start,
-        // it gives up with "Cannot find the specified file" (mono/mono#19836), and the program's
-        // call stays as it is.
-        [Fact(Skip = "Mono 6.8 Process.Start(url) does not reach xdg-open (mono/mono#19836)")]
-        public void HelpAndFeedbackOpensTheUrlWithTheVersions()
+        /// <summary>
+        /// Puts the xdg-open stand-in (stubs/) first on PATH and returns the file it records the
+        /// URLs in.
+        /// </summary>
+        private static string BrowserLog()
         {
             string log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
             Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return log;
+        }
+
+        [Fact]
+        public void HelpAndFeedbackOpensTheUrlWithTheVersions()
+        {
+            string log = BrowserLog();
             Ui.Run(Ui.SysCommand(49));
             Ui.WaitFor(() => File.ReadAllText(log) != "");
             Assert.Equal("https://www.support.example/en/request/3/list?cat=7&content=HardwareVersion:1.3%0aFirmwareVersion:2.5%0aSoftwareVersion:1.0.0.0&pt[1]=SECG 5.0 AIO&pn[1]=SECG50-STUB-0001&num[1]=1\n", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void AboutWebButtonOpensTheVendorsPage()
+        {
+            string log = BrowserLog();
+            AboutBox about = Dialogs.OpenBySysCommand<AboutBox>(50);
+            // A click on the image button, as the mouse gives it.
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui.Run(() => onClick.Invoke(about.Controls["btnWeb"], new object[] { EventArgs.Empty }));
+            Ui.WaitFor(() => File.ReadAllText(log) != "");
+            Ui.Run(() => about.Close());
+            Assert.Equal("https://www.vendor.example/en\n", File.ReadAllText(log));
         }
 
         [Fact]
