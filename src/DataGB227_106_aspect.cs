@@ -22,14 +22,14 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// This leaves textRed false, which SaveTestResult writes as "Fail".
+        /// This sets textRed back to true, the default state used at construction.
         /// </summary>
         public void Clear()
         {
             foreach (var lead in Leads)
             {
                 lead.value = 0;
-                lead.textRed = false;
+                lead.textRed = true;
             }
         }
     }
