@@ -272,7 +272,7 @@ namespace QuanoRa
                 // labelled in its own language.
                 System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CreateSpecificCulture(langs[i]);
                 WindowAPI.AppendMenu(
-                    menuLang, (Language == langs[i] ? 0x18 : 0x10),
+                    menuLang, (Language == langs[i] ? 0x8 : 0x0),
                     SYSMENU_LANG_ENG_ID + i, Utils.LangRescManager.GetString("LangName", culture));
             }
 
@@ -287,8 +287,8 @@ namespace QuanoRa
         private void UpdateSystemMenu()
         {
             IntPtr hSysMenu = WindowAPI.GetSystemMenu(Handle, false);
-            WindowAPI.ModifyMenu(hSysMenu, (int)SystemMenuPosition.Language, 0x400, 0, Utils.GetCtrlText("SystemMenuLanguage"));
             IntPtr menuLang = WindowAPI.GetSubMenu(hSysMenu, (int)SystemMenuPosition.Language);
+            WindowAPI.ModifyMenu(hSysMenu, (int)SystemMenuPosition.Language, 0x410, menuLang.ToInt32(), Utils.GetCtrlText("SystemMenuLanguage"));
             for (int i = 0; i < langs.Length; i++)
             {
                 // 0x8 checks an item and 0x0 unchecks it. Only the entry matching the stored
