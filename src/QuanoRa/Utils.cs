@@ -72,12 +72,12 @@ namespace QuanoRa
             // "1.9" gives 10 > 9, so the result is 1.
             string[] arr1 = server.Split('.');
             string[] arr2 = tool.Split('.');
-            if (arr1.Length != arr2.Length) return -1;
-            for (int i = 0; i < arr1.Length; i++)
+            int len = Math.Max(arr1.Length, arr2.Length);
+            for (int i = 0; i < len; i++)
             {
-                int num1 = int.Parse(arr1[i]);
-                // An empty tool segment counts as 0.
-                int num2 = string.IsNullOrEmpty(arr2[i]) ? 0 : int.Parse(arr2[i]);
+                int num1 = i < arr1.Length ? int.Parse(arr1[i]) : 0;
+                // An empty or missing tool segment counts as 0.
+                int num2 = (i >= arr2.Length || string.IsNullOrEmpty(arr2[i])) ? 0 : int.Parse(arr2[i]);
                 // The first differing segment decides the result, and later segments are ignored.
                 if (num1 != num2) return (num1 < num2) ? -1 : 1;
             }

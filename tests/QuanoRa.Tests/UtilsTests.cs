@@ -14,7 +14,8 @@ namespace QuanoRa.Tests
             Assert.Equal(1, Utils.CheckVersion("1.10", "1.9"));
             Assert.Equal(-1, Utils.CheckVersion("2.5", "2.6"));
             Assert.Equal(0, Utils.CheckVersion("2.6", "2.6"));
-            Assert.Equal(-1, Utils.CheckVersion("2.6", "2.5.0"));
+            Assert.Equal(1, Utils.CheckVersion("2.6", "2.5.0"));
+            Assert.Equal(1, Utils.CheckVersion("2.6.1", "2.6"));
         }
     }
 }
