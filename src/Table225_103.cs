@@ -87,6 +87,7 @@ namespace MivoZa
             }
             foreach (var rowHeader in this.headerTextRow)
                 dataGridView.Rows.Add(rowHeader);
+            if (clearData) this.datas.Clear();
 
             // This runs after the rows are added because it writes into them by index.
             this.UpdateDataToView();
@@ -231,9 +232,9 @@ namespace MivoZa
         {
             if (this.dataGridView.CurrentCell == null) return 0;
             var cell = dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells[(int)POSITION_COL.S1_CLOSE];
-            // Unlike UpdateAllData this uses double.Parse, so text that is not a number throws
-            // here instead of giving 0.
-            return (cell.Value == null || cell.Value.ToString() == "") ? 0 : double.Parse(cell.Value.ToString());
+            // As in UpdateAllData, text that is not a number gives 0.
+            double v;
+            return double.TryParse(cell.Value?.ToString(), out v) ? v : 0;
         }
         #endregion
         /// <summary>
