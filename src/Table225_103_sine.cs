@@ -224,7 +224,7 @@ namespace MivoZa
             if (tmpCell.Value == null || tmpCell.Value.ToString() == "")
                 return 0;
             else
-                return double.Parse(tmpCell.Value.ToString());
+                return double.TryParse(tmpCell.Value.ToString(), out double dbl) ? dbl : 0;
         }
 
         public void ClearAll()
