@@ -194,7 +194,7 @@ namespace MivoZa
                     return "Triangle";
                 }
 
-                return (string)dataGridView.CurrentCell.Tag;
+                return dataGridView.CurrentCell.Tag as string ?? "Triangle";
             }
         }
 
