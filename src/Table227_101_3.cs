@@ -221,8 +221,8 @@ namespace MivoZa
             get
             {
                 // With no cell selected this reports "Triangle"; otherwise it returns the cell's
-                // Tag cast to string.
-                return dataGridView.CurrentCell == null ? "Triangle" : (string)dataGridView.CurrentCell.Tag;
+                // Tag if that is a string, else null (a judged cell holds an int Tag).
+                return dataGridView.CurrentCell == null ? "Triangle" : dataGridView.CurrentCell.Tag as string;
             }
         }
 
@@ -303,9 +303,13 @@ namespace MivoZa
                 return 0;
             }
 
-            // A Vref cell holding non-numeric text throws here, because only the empty string is
-            // screened out above.
-            double vref = double.Parse(vrefCell.Value.ToString());
+            // A Vref cell holding non-numeric text is treated as missing, like an empty one.
+            double vref;
+            if (!double.TryParse(vrefCell.Value.ToString(), out vref))
+            {
+                vpp.textRed = true;
+                return 0;
+            }
 
             // The reading must be strictly greater than 80% of Vref rounded to two places: Vref
             // 1.00 needs more than 0.80, and 0.80 itself fails.
