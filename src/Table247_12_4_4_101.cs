@@ -13,7 +13,7 @@ namespace MivoZa
     /// </summary>
     public class Table247_12_4_4_101
     {
-        private const int ALL_PASS_COUNT = 25;
+        private const int ALL_PASS_COUNT = (int)POSITION_ROW.END * ((int)POSITION_COL.END - 1);
         private IList<ColData247_12_4_4_101> datas;
         private DataGridView dataGridView;
 
