@@ -489,13 +489,15 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Parses only the first 10 characters, so "1.234567891234" is read as 1.23456789. A null
-        /// Value or a non-numeric prefix throws.
+        /// Parses only the first 10 characters of a plain decimal whose separator lies within them,
+        /// so "1.234567891234" is read as 1.23456789. Exponent forms and longer integer parts are
+        /// parsed whole. A null Value or a non-numeric prefix throws.
         /// </summary>
         public static double GetCellDouble(this DataGridViewCell cell)
         {
             string val = cell.Value.ToString();
-            if (val.Length > 10)
+            int sepIndex = val.IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, StringComparison.Ordinal);
+            if (val.Length > 10 && val.IndexOfAny(new[] { 'E', 'e' }) < 0 && sepIndex >= 0 && sepIndex < 10)
             {
                 val = val.Substring(0, 10);
             }
