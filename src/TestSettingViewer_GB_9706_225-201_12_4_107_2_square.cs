@@ -173,8 +173,10 @@ namespace MivoZa {
 						continue;
 					}
 					cell.Value = "";
+					cell.Style.ForeColor = Color.Empty;
 				}
 			}
+			allData = new Data_107_2(this.dataGridView.RowCount);
 		}
 
 		public double Amplitude {
