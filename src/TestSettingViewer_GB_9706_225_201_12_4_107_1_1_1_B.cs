@@ -104,7 +104,7 @@ namespace MivoZa
 					{
 						xmlElem.SetAttribute("index" + nc.ToString(), cel.Value.ToString());
 						// Only sweep cells receive a Tag, so only they get a verdict attribute.
-						if (cel.Tag != null)
+						if (cel.Tag != null && cel.Value.ToString() != "")
 						{
 							xmlElem.SetAttribute("verdict" + nc.ToString(), (int)cel.Tag == 1 ? "True" : "Fail");
 						}
