@@ -203,6 +203,8 @@ namespace MivoZa
                     if (c != 0)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     c++;
                 }
@@ -233,6 +235,8 @@ namespace MivoZa
 
             if (cellResult.Value == null || cellResult.Value.ToString() == "")
             {
+                cellResult.Tag = null;
+                cellResult.Style.ForeColor = Color.Black;
                 return false;
             }
 
