@@ -236,6 +236,8 @@ namespace MivoZa
                     if (i != 0)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     ++i;
                 }
@@ -263,9 +265,11 @@ namespace MivoZa
         {
             DataGridViewCell cellDataCol = dataGridView.Rows[1].Cells[cell.ColumnIndex];
 
-            // With row 1 empty nothing is judged, and its previous Tag and colour stay.
+            // With row 1 empty nothing is judged, and its previous Tag and colour are reset.
             if (cellDataCol.Value == null || cellDataCol.Value.ToString() == "")
             {
+                cellDataCol.Tag = null;
+                cellDataCol.Style.ForeColor = Color.Black;
                 return false;
             }
 
