@@ -171,6 +171,7 @@ namespace MivoZa
                     if (i != 0)
                     {
                         cell.Value = "";
+                        this.CalculateVerdict(cell);
                     }
                     ++i;
                 }
@@ -182,13 +183,15 @@ namespace MivoZa
         }
         /// <summary>
         /// Row 0 is compared with PASS_OFFSET and every other row with PASS_SLOPE, so the rows must
-        /// stay in the order the constructor adds them. An empty cell returns false and leaves its
-        /// Tag and colour as they were.
+        /// stay in the order the constructor adds them. An empty cell returns false and clears its
+        /// Tag and colour.
         /// </summary>
         private bool CalculateVerdict(DataGridViewCell cell)
         {
             if (cell.Value == null || cell.Value.ToString() == "")
             {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
                 return false;
             }
 
