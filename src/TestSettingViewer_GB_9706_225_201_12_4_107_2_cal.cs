@@ -193,16 +193,13 @@ namespace MivoZa
                 foreach (XmlElement xmlResult in xmlNodeList)
                 {
                     string valueStr = xmlResult.GetAttribute("index1");
-                    // An empty attribute leaves the stored value unchanged.
-                    if (!valueStr.Equals(""))
-                    {
-                        allData[i].DC[j].value = double.Parse(valueStr);
-                    }
+                    // An empty attribute means no entry: it is loaded as 0 with the pass flag a new
+                    // entry starts with.
+                    allData[i].DC[j].value = valueStr.Equals("") ? 0 : double.Parse(valueStr);
+                    allData[i].DC[j].textRed = allData[i].DC[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[j].value && allData[i].DC[j].value <= PASS_RANGE_MAX[i]);
                     valueStr = xmlResult.GetAttribute("index2");
-                    if (!valueStr.Equals(""))
-                    {
-                        allData[i].Common[j].value = double.Parse(valueStr);
-                    }
+                    allData[i].Common[j].value = valueStr.Equals("") ? 0 : double.Parse(valueStr);
+                    allData[i].Common[j].textRed = allData[i].Common[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[j].value && allData[i].Common[j].value <= PASS_RANGE_MAX[i]);
                     j++;
                 }
             }
