@@ -182,6 +182,8 @@ namespace MivoZa
                         continue;
                     }
                     cell.Value = "";
+                    cell.Tag = null;
+                    cell.Style.ForeColor = Color.Black;
                     index++;
                 }
             }
