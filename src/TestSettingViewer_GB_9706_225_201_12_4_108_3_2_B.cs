@@ -179,6 +179,7 @@ namespace MivoZa
                         continue;
                     }
                     cell.Value = "";
+                    CalculateVerdict(cell);
                     index++;
                 }
             }
@@ -214,6 +215,8 @@ namespace MivoZa
         {
             if ((cell.Value == null) || (cell.Value.ToString() == ""))
             {
+                cell.Style.ForeColor = Color.Black;
+                cell.Tag = null;
                 return false;
             }
             double d = double.Parse(cell.Value.ToString());
