@@ -88,7 +88,7 @@ namespace MivoZa
         {
             get
             {
-                if (this.dataGridView.CurrentCell == null)
+                if (this.dataGridView.CurrentCell == null || this.dataGridView.CurrentCell.ColumnIndex < 1)
                 {
                     return "";
                 }
@@ -108,7 +108,7 @@ namespace MivoZa
         {
             get
             {
-                if (this.dataGridView.CurrentCell == null)
+                if (this.dataGridView.CurrentCell == null || this.dataGridView.CurrentCell.ColumnIndex < 1)
                 {
                     return "";
                 }
