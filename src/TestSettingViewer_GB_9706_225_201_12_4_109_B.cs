@@ -200,7 +200,10 @@ namespace MivoZa
                 {
                     // Column 0 holds the row label and is kept.
                     if(column != 0)
+                    {
                         c.Value = "";
+                        CalculateVerdict(c);
+                    }
                     column ++;
                 }
             }
@@ -221,9 +224,13 @@ namespace MivoZa
         /// <param name="cell">The target cell.</param>
         private bool CalculateVerdict(DataGridViewCell cell)
         {
-            // Empty cells get no verdict, and their colour and Tag are left unchanged.
+            // Empty cells get no verdict, and their colour and Tag are reset.
             if ((cell.Value == null) || (cell.Value.ToString() == ""))
+            {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
                 return false;
+            }
             var val = double.Parse(cell.Value.ToString());
 
             bool bVal = false;
