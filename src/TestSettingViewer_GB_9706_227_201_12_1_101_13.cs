@@ -359,6 +359,10 @@ namespace MivoZa
             // at COL_RESULT_INDEX.
             foreach (XmlElement item in rows)
             {
+                if (rowIndex >= dataGridView.RowCount)
+                {
+                    break;
+                }
                 for (int i = COL_RESULT_INDEX; i < dataGridView.ColumnCount; i++)
                 {
                     DataGridViewCell cell = dataGridView.Rows[rowIndex].Cells[i];
@@ -490,12 +494,12 @@ namespace MivoZa
             // Amplitude is the outermost loop and QRS/T the innermost. With every box checked
             // there are 10*4*2*3*6*2 = 2880 rows, and the first twelve share amplitude 2 and width
             // 0.1.
-            foreach (double amplitude in ((List<double>)defaultSettings[(int)Parameters.Amplitude]))
-                foreach (double duration in ((List<double>)defaultSettings[(int)Parameters.Duration]))
-                    foreach (string sync in ((List<string>)defaultSettings[(int)Parameters.Sync]))
-                        foreach (string mode in ((List<string>)defaultSettings[(int)Parameters.Mode]))
-                            foreach (double overshoot in ((List<double>)defaultSettings[(int)Parameters.OvershootTime]))
-                                foreach (string qrst in ((List<string>)defaultSettings[(int)Parameters.QRST]))
+            foreach (double amplitude in ((List<double>)defaultSettings[(int)Parameters.Amplitude]).OrderBy(x => amplitudes.IndexOf(x)))
+                foreach (double duration in ((List<double>)defaultSettings[(int)Parameters.Duration]).OrderBy(x => durations.IndexOf(x)))
+                    foreach (string sync in ((List<string>)defaultSettings[(int)Parameters.Sync]).OrderBy(x => syncs.IndexOf(x)))
+                        foreach (string mode in ((List<string>)defaultSettings[(int)Parameters.Mode]).OrderBy(x => modes.IndexOf(x)))
+                            foreach (double overshoot in ((List<double>)defaultSettings[(int)Parameters.OvershootTime]).OrderBy(x => overshoots.IndexOf(x)))
+                                foreach (string qrst in ((List<string>)defaultSettings[(int)Parameters.QRST]).OrderBy(x => qrsts.IndexOf(x)))
                                 {
                                     TestData227_13 probeRow = new TestData227_13(true, amplitude, duration, sync, mode, overshoot, qrst, 0.0, "");
                                     // When a row equal to this combination already exists, it is
@@ -761,8 +765,8 @@ namespace MivoZa
         private void UpdateParametersList<T>(bool check, List<T> list, T changeValue)
         {
             // The Contains guard keeps each value once, so no combination is listed twice. A
-            // re-checked value goes to the end of its list, so its rows follow the others. For
-            // example, unchecking and re-checking amplitude 2 moves its rows after those of -700.
+            // re-checked value goes to the end of its list; CreateSampleRows still builds the rows
+            // in the order of the full option lists.
             if (check)
             {
                 //存在则不用管，不存在则加入
