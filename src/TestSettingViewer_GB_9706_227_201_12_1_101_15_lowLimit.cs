@@ -195,7 +195,7 @@ namespace MivoZa
         private void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             double val;
-            if (double.TryParse(dataGridView.CurrentCell.Value.ToString(), out val))
+            if (double.TryParse(Convert.ToString(dataGridView.CurrentCell.Value), out val))
             {
                 dataGridView.CurrentCell.Value = ((int)val).ToString();
             }
