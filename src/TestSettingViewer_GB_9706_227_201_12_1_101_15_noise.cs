@@ -202,6 +202,9 @@ namespace MivoZa
                         if (text.Length > 0)
                         {
                             data.BPMs[n-1].value = double.Parse(text);
+                            int min, max;
+                            GetPassRange(int.Parse(dataGridView.Columns[n].HeaderText.Split(' ')[0]), out min, out max);
+                            data.BPMs[n-1].textRed = min <= data.BPMs[n-1].value && data.BPMs[n-1].value <= max;
                         }
                     }
                     j++;
