@@ -157,8 +157,8 @@ namespace MivoZa
 
         void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Nothing is marked while the first result cell is empty, whichever cell was edited.
-            if (dataGridView.Rows[0].Cells[1].Value == null) return;
+            // Nothing is marked while the edited cell is empty.
+            if (dataGridView.CurrentCell.Value == null) return;
             double output = 0;
             // A non-numeric entry is replaced by "--", which CalculateVerdict then scores as
             // passed.
