@@ -482,7 +482,7 @@ namespace MivoZa
             double hr;
             // Fractions are truncated, so "299.7" becomes "299". Any non-numeric text is stored as
             // "--" and is judged as "not shown".
-            if (double.TryParse(dataGridView.CurrentCell.Value.ToString(), out hr))
+            if (double.TryParse(Convert.ToString(dataGridView.CurrentCell.Value), out hr))
             {
                 dataGridView.CurrentCell.Value = ((int)hr).ToString();
             }
