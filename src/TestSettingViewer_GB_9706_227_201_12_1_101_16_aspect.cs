@@ -172,7 +172,7 @@ namespace MivoZa
                     for (int i = 0; i < OUTPUT_FUNCTION_TEXT.Length; i++)
                     {
                         var outputFunction = OUTPUT_FUNCTION_TEXT[i];
-                        if (outputFunction.Equals(node.InnerText))
+                        if (outputFunction.Equals(node.InnerText) || ((OutputFunctionType)i).ToString().Equals(node.InnerText))
                         {
                             // Changing Checked raises onOutputFunctionCheckedChanged, which can
                             // save and reload the grid. The index is then also set directly.
@@ -426,8 +426,8 @@ namespace MivoZa
 
         private void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Nothing is copied while the first lead cell of the first row has never held a value.
-            if (dataGridView.Rows[0].Cells[1].Value == null) return;
+            // Nothing is copied while there is no current cell.
+            if (dataGridView.CurrentCell == null) return;
 
             UpdateData((int)currentOutputFunction);
         }
@@ -475,12 +475,25 @@ namespace MivoZa
             // recalculate
             for (int i = 1; i < dataGridView.ColumnCount; i++)
             {
-                // The grid indexer takes column first, then row. Only the table on screen is
-                // rechecked against the new target; the other waveform's flags change when it is
-                // next loaded.
+                // The grid indexer takes column first, then row. The table on screen is
+                // rechecked through the grid; the other waveform's stored flags are rechecked below.
                 for (int j = 0; j < dataGridView.RowCount; j++)
                 {
                     CalculateVerdict((int)currentOutputFunction, dataGridView[i, j]);
+                }
+            }
+
+            for (int k = 0; k < allData.Count; k++)
+            {
+                if (k == (int)currentOutputFunction) continue;
+                foreach (var row in allData[k])
+                {
+                    foreach (var lead in row.Leads)
+                    {
+                        if (lead.value == 0) continue;
+                        double deviationValue = AspectRatio * PASS_RANGE;
+                        lead.textRed = lead.value >= AspectRatio - deviationValue && lead.value <= AspectRatio + deviationValue;
+                    }
                 }
             }
         }
