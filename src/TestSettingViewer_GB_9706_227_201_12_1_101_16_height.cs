@@ -228,11 +228,12 @@ namespace MivoZa {
             node = xmlRoot.SelectSingleNode("./TestResultParam/Settings/Setting[@name=\"outputFunction\"]");
             if (node != null) {
                 try {
-                    // Only text equal to an entry of OUTPUT_FUNCTION_TEXT changes the waveform.
+                    // Only text equal to an entry of OUTPUT_FUNCTION_TEXT, or to the matching
+                    // OutputFunctionType name, changes the waveform.
                     // Other text leaves the selection as it was.
                     for (int i = 0; i < OUTPUT_FUNCTION_TEXT.Length; i++) {
                         var text = OUTPUT_FUNCTION_TEXT[i];
-                        if (text.Equals(node.InnerText)) {
+                        if (text.Equals(node.InnerText) || ((OutputFunctionType)i).ToString().Equals(node.InnerText)) {
                             // These assignments raise onOutputFunctionCheckedChanged.
                             // currentOutputFunction is set again afterwards so it ends equal to i
                             // whatever the handler did.
