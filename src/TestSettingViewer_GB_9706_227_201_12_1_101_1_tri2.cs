@@ -357,6 +357,7 @@ namespace MivoZa
 			this.colLL.FillWeight = 1F;
 			this.colLL.HeaderText = "F(LL)";
 			this.colLL.Name = "colLL";
+			this.colLL.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV1
 			// 
@@ -364,6 +365,7 @@ namespace MivoZa
 			this.colV1.FillWeight = 1F;
 			this.colV1.HeaderText = "C1(V1)";
 			this.colV1.Name = "colV1";
+			this.colV1.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV2
 			// 
@@ -371,6 +373,7 @@ namespace MivoZa
 			this.colV2.FillWeight = 1F;
 			this.colV2.HeaderText = "C2(V2)";
 			this.colV2.Name = "colV2";
+			this.colV2.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV3
 			// 
@@ -378,6 +381,7 @@ namespace MivoZa
 			this.colV3.FillWeight = 1F;
 			this.colV3.HeaderText = "C3(V3)";
 			this.colV3.Name = "colV3";
+			this.colV3.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV4
 			// 
@@ -385,6 +389,7 @@ namespace MivoZa
 			this.colV4.FillWeight = 1F;
 			this.colV4.HeaderText = "C4(V4)";
 			this.colV4.Name = "colV4";
+			this.colV4.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV5
 			// 
@@ -392,6 +397,7 @@ namespace MivoZa
 			this.colV5.FillWeight = 1F;
 			this.colV5.HeaderText = "C5(V5)";
 			this.colV5.Name = "colV5";
+			this.colV5.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colV6
 			// 
@@ -399,6 +405,7 @@ namespace MivoZa
 			this.colV6.FillWeight = 1F;
 			this.colV6.HeaderText = "C6(V6)";
 			this.colV6.Name = "colV6";
+			this.colV6.SortMode = DataGridViewColumnSortMode.NotSortable;
 			// 
 			// panelSignal
 			// 
