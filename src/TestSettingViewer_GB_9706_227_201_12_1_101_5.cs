@@ -160,7 +160,7 @@ namespace MivoZa
                     // Locked cells are saved as "--", and empty cells get no attribute at all.
                     if (cell.ReadOnly)
                         xmlResRow.SetAttribute("index" + col.ToString(), "--");
-                    else if (cell.Value != null)
+                    else if (cell.Value != null && cell.Value.ToString() != "")
                     {
                         xmlResRow.SetAttribute("index" + col.ToString(), cell.Value.ToString());
                         if (cell.Tag != null)
