@@ -283,6 +283,8 @@ namespace MivoZa
                     if (index++ == 0)
                         continue;
                     cell.Value = "";
+                    cell.Tag = null;
+                    cell.Style.ForeColor = Color.Empty;
                 }
             }
         }
