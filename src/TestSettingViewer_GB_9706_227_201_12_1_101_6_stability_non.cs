@@ -249,6 +249,8 @@ namespace MivoZa
                         continue;
                     }
                     cell.Value = "";
+                    cell.Tag = null;
+                    cell.Style.ForeColor = Color.Black;
                 }
             }
             return;
