@@ -150,6 +150,7 @@ namespace MivoZa
                     if (!index1.Equals(""))
                     {
                         allData[i].value = Double.Parse(index1);
+                        allData[i].textRed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
                     }
                 }
             }
