@@ -208,17 +208,21 @@ namespace MivoZa
         /// </summary>
         private bool CalculateVerdict(DataGridViewCell cell)
         {
-            if ((cell.ColumnIndex == 0) || (cell.Value == null) || (cell.Value.ToString() == ""))
+            if ((cell.ColumnIndex == 0) || ((cell.ColumnIndex != VREF_INDEX) && ((cell.Value == null) || (cell.Value.ToString() == ""))))
             {
                 return false;
             }
 
             double vref = GetCellData(VREF_INDEX);
-            // A zero or empty reference cannot be judged. The given cell is reset to black/OK.
+            // A zero or empty reference cannot be judged. The given cell and the measured cell are
+            // reset to black/OK.
             if (vref == 0.0)
             {
                 cell.Style.ForeColor = Color.Black;
                 cell.Tag = TestVerdict.OK;
+                DataGridViewCell measuredCell = this.dataGridView.Rows[0].Cells[VTEST_INDEX];
+                measuredCell.Style.ForeColor = Color.Black;
+                measuredCell.Tag = TestVerdict.OK;
                 return false;
             }
 
