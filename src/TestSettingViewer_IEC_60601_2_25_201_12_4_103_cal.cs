@@ -256,6 +256,7 @@ namespace MivoZa
 					data.S1Close = 0;
 					data.S1Open.value = 0;
 				}
+				textColor = System.Drawing.Color.Black;
 				foreach (DataGridViewRow row in dataGridView.Rows)
 				{
 					if (row.Cells == null) break;
@@ -263,6 +264,7 @@ namespace MivoZa
 					if (row.Cells.Count < (int)POSITION_COL.END) return;
 					row.Cells[(int)POSITION_COL.S1_CLOSE].Value = "";
 					row.Cells[(int)POSITION_COL.S1_OPEN].Value = "";
+					row.Cells[(int)POSITION_COL.S1_OPEN].Style.ForeColor = System.Drawing.Color.Black;
 				}
 			}
 
@@ -453,6 +455,7 @@ namespace MivoZa
 			{
 				tableData[i].ClearAll();
 			}
+			tabControlLead.Invalidate();
 		}
 
 		public void CheckLicense()
