@@ -196,7 +196,9 @@ namespace MivoZa
             for (int i = 0; i < TABLE_LEN; i++)
             {
                 this.tablesData[i].ClearAll();
+                this.tablesData[i].Verdict();
             }
+            this.tabControlLead.Invalidate();
         }
 
         public void CheckLicense()
