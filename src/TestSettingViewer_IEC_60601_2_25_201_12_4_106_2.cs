@@ -258,6 +258,7 @@ namespace MivoZa
                     // Column 0 holds the lead name and is kept.
                     if (i != 0){
                         cell.Value = "";
+                        cell.Tag = null;
                     }
                     i += 1;
                     
