@@ -197,6 +197,8 @@ namespace MivoZa
                     if (colIndex != 0)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = System.Drawing.Color.Black;
                     }
                     colIndex++;
                 }
@@ -220,6 +222,8 @@ namespace MivoZa
         private bool CalculateVerdict(DataGridViewCell cell)
         {
             DataGridViewCell cellResult = dataGridView.Rows[(int)SignalType.VPP].Cells[cell.ColumnIndex];
+            cellResult.Tag = null;
+            cellResult.Style.ForeColor = System.Drawing.Color.Black;
             if (cellResult.Value == null || cellResult.Value.ToString() == "")
             {
                 return false;
