@@ -198,6 +198,8 @@ namespace MivoZa
                     if (colIndex != 0)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = System.Drawing.Color.Black;
                     }
                     colIndex++;
                 }
