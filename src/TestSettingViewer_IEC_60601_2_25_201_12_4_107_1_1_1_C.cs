@@ -222,6 +222,8 @@ namespace MivoZa
                         // The cell is set to "" rather than null, and CalculateVerdict treats both
                         // as no input. Column 0 labels are kept.
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     ++col;
                 }
@@ -247,6 +249,8 @@ namespace MivoZa
             DataGridViewCell operation = this.dataGridView.Rows[1].Cells[cell.ColumnIndex];
             if (operation.Value == null || operation.Value.ToString() == "")
             {
+                operation.Tag = null;
+                operation.Style.ForeColor = Color.Black;
                 return false;
             }
 
