@@ -225,6 +225,8 @@ namespace MivoZa
                         // The cell is set to "" rather than null, and CalculateVerdict treats both
                         // as no input. Column 0 labels are kept.
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     ++col;
                 }
