@@ -173,10 +173,10 @@ namespace MivoZa
                         // reads back.
                         subject.SetAttribute("index" + column.ToString(), cell.Value.ToString());
 
-                        if (cell.Tag != null)
+                        if (cell.Tag != null && cell.Value.ToString() != string.Empty)
                         {
                             // Tag 1 is written as "True" and any other tag as "Fail"; cells never
-                            // judged get no verdict attribute.
+                            // judged, or left empty, get no verdict attribute.
                             subject.SetAttribute("verdict" + column.ToString(), ((int)cell.Tag == 1) ? "True" : "Fail");
                         }
                     }
