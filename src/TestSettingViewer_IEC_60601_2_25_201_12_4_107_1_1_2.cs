@@ -166,7 +166,11 @@ namespace MivoZa
                 foreach (DataGridViewCell dgvCell in dgvRow.Cells)
                 {
                     if (col != 0 )
+                    {
                         dgvCell.Value = "";
+                        dgvCell.Tag = null;
+                        dgvCell.Style.ForeColor = Color.Black;
+                    }
                     ++col;
                 }
             }
