@@ -202,8 +202,10 @@ namespace MivoZa
 					DataGridViewCell	cell = dataGridView.Rows[ row ].Cells[ i ];
 					xmlResult.GetAttribute( "index" + i.ToString() );
 					// GetAttribute gives "" for a missing attribute. CalculateVerdict then returns
-					// early and leaves that cell's colour and Tag as they were.
+					// early, so the cell's colour and Tag are reset beforehand.
 					cell.Value		= xmlResult.GetAttribute( "index" + i.ToString() );
+					cell.Tag		= null;
+					cell.Style.ForeColor	= Color.Empty;
 					CalculateVerdict( cell );
 				}
 				row++;
@@ -215,14 +217,18 @@ namespace MivoZa
 		public void ClearAll()
 		{
 			dataGridView.EndEdit();
-			// Column 0 is skipped so the row labels remain. Tags and colours are not reset.
+			// Column 0 is skipped so the row labels remain. Tags and colours are reset as well.
 			foreach ( DataGridViewRow row in dataGridView.Rows )
 			{
 				int	cell_index = 0;
 				foreach ( DataGridViewCell cell in row.Cells )
 				{
 					if ( cell_index != 0 )
+					{
 						cell.Value = "";
+						cell.Tag = null;
+						cell.Style.ForeColor = Color.Empty;
+					}
 					cell_index++;
 				}
 			}
