@@ -224,13 +224,14 @@ namespace MivoZa {
 			foreach ( DataGridViewRow row in dataGridView.Rows ) {
 				int index = 0;
 				foreach ( DataGridViewCell cell in row.Cells ) {
-					// Column 0 holds the offset labels and keeps them. allData is not reset here.
+					// Column 0 holds the offset labels and keeps them.
 					if ( index != 0 ) {
 						cell.Value = "";
                     }
 					index++;
 				}
 			}
+			allData.Clear();
 		}
 
 		public void CheckLicense() {
