@@ -223,6 +223,8 @@ namespace MivoZa
                     if (columnIndex != SPEED_25_INDEX)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Empty;
                     }
                     columnIndex++;
                 }
