@@ -160,6 +160,7 @@ namespace MivoZa
 					if (c != 0)
 					{
 						cell.Value = "";
+						CalculateVerdict(cell);
 					}
 					c++;
 				}
@@ -177,6 +178,8 @@ namespace MivoZa
 		{
 			if (cell.Value == null || cell.Value.ToString() == "")
 			{
+				cell.Style.ForeColor = Color.Black;
+				cell.Tag = null;
 				return false;
 			}
 			double measure = double.Parse(cell.Value.ToString());
