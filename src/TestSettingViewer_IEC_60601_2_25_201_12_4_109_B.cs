@@ -160,8 +160,8 @@ namespace MivoZa
 			foreach(XmlElement xmlElement in xnl) {
 				for(int c=1; c<dataGridView.ColumnCount; c++) {
 					DataGridViewCell cell = dataGridView.Rows[i].Cells[c];
-					// A missing attribute gives an empty string, which CalculateVerdict returns on
-					// without setting colour or Tag.
+					// A missing attribute gives an empty string, for which CalculateVerdict clears
+					// the Tag and resets the colour.
 					string value = xmlElement.GetAttribute("index"+c.ToString());
 					cell.Value = value;
 					CalculateVerdict(cell);
@@ -179,6 +179,7 @@ namespace MivoZa
 				foreach(DataGridViewCell cell in row.Cells) {
                     if(columnIndex != 0) {
                         cell.Value = "";
+                        CalculateVerdict(cell);
                     }
                     columnIndex++;
                 }
@@ -193,6 +194,8 @@ namespace MivoZa
         {
             if (cell.Value == null || cell.Value.ToString() == "")
             {
+                cell.Style.ForeColor = System.Drawing.Color.Black;
+                cell.Tag = null;
                 return false;
             }
             string strValue = cell.Value.ToString();
