@@ -217,7 +217,7 @@ namespace MivoZa
         private void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Abort if voltage is null.
-            if (dataGridView.Rows[0].Cells[COL_INDEX_50].Value == null)
+            if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
             {
                 return;
             }
