@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -852,7 +853,7 @@ namespace MivoZa
                     }
                     if (!found)
                     {
-                        UpdateParametersList<double>(check, (List<double>)defaultSettings[setting.parametersIndex], double.Parse(setting.Values[tmp]));
+                        UpdateParametersList<double>(check, (List<double>)defaultSettings[setting.parametersIndex], double.Parse(setting.Values[tmp], CultureInfo.InvariantCulture));
                     }
                 }
             }
@@ -906,7 +907,7 @@ namespace MivoZa
             {
                 // Numeric texts are parsed before matching, so "50.0" finds the stored 50 and
                 // "0.1" finds the stored 0.1.
-                UpdateParametersList<double>(check, (List<double>)defaultSettings[parameterIndex], double.Parse(settings[parameterIndex].Values[settingIndex]));
+                UpdateParametersList<double>(check, (List<double>)defaultSettings[parameterIndex], double.Parse(settings[parameterIndex].Values[settingIndex], CultureInfo.InvariantCulture));
             }
 
             CreateSampleRows();
