@@ -193,8 +193,8 @@ namespace MivoZa
 
                 DataGB227_105_noise data = new DataGB227_105_noise(COLUMN_TOTAL_COUNT);
                 int index = 0;
-                // Only the colN attributes are read. Verdicts are recomputed by LoadData, and only
-                // for the mode on screen. If several Result nodes match, later non-empty values
+                // Only the colN attributes are read. Verdicts are recomputed from the values for
+                // every mode. If several Result nodes match, later non-empty values
                 // overwrite earlier ones.
                 foreach (XmlElement xmlResult in xmlResults)
                 {
@@ -204,7 +204,12 @@ namespace MivoZa
                     {
                         string value = xmlResult.GetAttribute("col" + j.ToString());
                         if (value.Length != 0)
+                        {
                             data.BPMs[j - 1].value = double.Parse(value);
+                            int min, max;
+                            GetPassRange(int.Parse(dataGridView.Columns[j].HeaderText.Split(' ')[0]), out min, out max);
+                            data.BPMs[j - 1].textRed = min <= data.BPMs[j - 1].value && data.BPMs[j - 1].value <= max;
+                        }
                     }
                     index++;
                 }
