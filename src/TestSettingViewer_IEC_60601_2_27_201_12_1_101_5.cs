@@ -143,10 +143,13 @@ namespace MivoZa
         /// <returns></returns>
         private bool CalculateVerdict(DataGridViewCell cell)
         {
-            // A null or empty cell counts as not passed, and its colour and Tag are left as they
-            // were.
-            if (cell.Value == null) return false;
-            if (cell.Value.ToString() == "") return false;
+            // A null or empty cell counts as not passed, and its colour and Tag are reset.
+            if (cell.Value == null || cell.Value.ToString() == "")
+            {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
+                return false;
+            }
 
             // The comparison is strict, so with a limit of 0.125 a reading of 0.12 passes and
             // exactly 0.125 fails. double.Parse uses the current culture and throws on text that
@@ -408,6 +411,7 @@ namespace MivoZa
                     if (col != 0)
                     {
                         cell.Value = "";
+                        CalculateVerdict(cell);
                     }
                     col++;
                 }
