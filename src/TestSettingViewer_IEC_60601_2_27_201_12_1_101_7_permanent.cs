@@ -220,23 +220,26 @@ namespace MivoZa
                     if (!val.Equals(""))
                     {
                         allData[i].First.value = Double.Parse(val);
+                        allData[i].First.textRed = (PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX);
                     }
 
                     val = xlResult.GetAttribute("index2");
                     if (!val.Equals(""))
                     {
                         allData[i].Second.value = Double.Parse(val);
+                        allData[i].Second.textRed = (PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX);
                     }
 
                     val = xlResult.GetAttribute("index3");
                     if (!val.Equals(""))
                     {
                         allData[i].Third.value = Double.Parse(val);
+                        allData[i].Third.textRed = (PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX);
                     }
                 }
             }
-            // Only the value attributes are read. Verdicts are recomputed from the values, here
-            // for the shown signal and for the other when it is selected.
+            // Only the value attributes are read. Verdicts are recomputed from the values as they
+            // are read, and the shown signal's grid is refreshed here.
             LoadData(currentSignalType);
 
             return true;
