@@ -102,7 +102,7 @@ namespace MivoZa
 
         public void SetTime(double time)
         {
-            if (dataGridView.CurrentCell.Value == null)
+            if (dataGridView.CurrentCell == null)
                 return;
             dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells[runColIndex].Value = time;
         }
