@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -98,7 +99,7 @@ namespace MivoZa
 
                 // Takes the number before the first space of the row label. "0.67 Hz" gives 0.67
                 // and "5 Hz (Vref)" gives 5.
-                return double.Parse(this.rowHeaders[this.dataGridView.CurrentCell.RowIndex].Split(' ')[0]);
+                return double.Parse(this.rowHeaders[this.dataGridView.CurrentCell.RowIndex].Split(' ')[0], CultureInfo.InvariantCulture);
             }
         }
 
