@@ -70,14 +70,18 @@ namespace MivoZa
         #region Private methods
 
         /// <summary>
-        /// Tag holds the verdict, 1 for pass and 0 for fail. An empty cell returns early and keeps
-        /// its previous colour and Tag.
+        /// Tag holds the verdict, 1 for pass and 0 for fail. An empty cell returns early with its
+        /// colour reset and its Tag cleared.
         /// </summary>
         void CalculateVerdict(DataGridViewCell cell)
         {
             if (cell.ColumnIndex == 0) return;
             if (cell.Value == null || cell.Value.ToString() == "")
+            {
+                cell.Style.ForeColor = Color.Black;
+                cell.Tag = null;
                 return;
+            }
 
             // double.Parse uses the current culture, and the value has already passed the
             // CellValidating check.
