@@ -108,9 +108,10 @@ namespace MivoZa
         DataGridView[] dataGridViews;
 
         /// <summary>
-        /// Replaces the cell with a new cell of the other type, carrying over Value and Tag so the
-        /// entered result and its verdict survive the swap. When disabled, it becomes a grey
-        /// read-only text cell whose selection colours match its normal colours.
+        /// Replaces the cell with a new cell of the other type. When enabled, Value and Tag are
+        /// carried over so the entered result and its verdict survive the swap. When disabled, it
+        /// becomes an empty grey read-only text cell with no verdict, whose selection colours
+        /// match its normal colours.
         /// </summary>
         void EnableComboBoxCell(DataGridView dataGridView, int col, int row, bool enable)
         {
@@ -131,8 +132,8 @@ namespace MivoZa
                 comboCell.Style.BackColor = Color.LightGray;
                 comboCell.Style.SelectionBackColor = Color.LightGray;
                 comboCell.Style.SelectionForeColor = comboCell.Style.ForeColor;
-                comboCell.Value = cell.Value;
-                comboCell.Tag = cell.Tag;
+                comboCell.Value = "";
+                comboCell.Tag = null;
                 dataGridView[col, row] = comboCell;
                 dataGridView[col, row].ReadOnly = !enable;
             }
