@@ -11,7 +11,7 @@ namespace MivoZa
 		/// Pass threshold as a fraction of the 0 mV (Vref) reading in the same row. With a
 		/// reference of 10, a cell passes at 8.2 or above.
 		/// </summary>
-		public const double PASS_RANGE = 0.8200000000000001;
+		public const double PASS_RANGE = 0.82;
 
 		private DataGridView[] dataGridViews;
 
