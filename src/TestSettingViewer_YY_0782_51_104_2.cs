@@ -63,12 +63,13 @@ namespace MivoZa
             if (cell.Value == null || cell.Value.ToString() == "")
             { return false; }
 
-            // Row 0 holds the 1-minute reference, so it always passes and only resets colour and
-            // Tag.
+            // Row 0 holds the 1-minute reference, so it always passes, resets colour and Tag, and
+            // re-judges the 1-hour cell in the same column.
             if (cell.RowIndex == 0)
             {
                 cell.Style.ForeColor = Color.Black;
                 cell.Tag = 1;
+                CalculateVerdict(dataGridView.Rows[1].Cells[cell.ColumnIndex]);
                 return true;
             }
 
