@@ -253,9 +253,15 @@ namespace MivoZa
         /// <param name="cell"></param>
         private void CalculateVerdict(DataGridViewCell cell)
         {
-            // Skips the label column and empty cells, leaving their colour and Tag unchanged.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // Skips the label column. Empty cells lose any earlier verdict and colour.
+            if (cell.ColumnIndex == 0)
             {
+                return;
+            }
+            if (cell.Value == null || cell.Value.ToString() == "")
+            {
+                cell.Tag = null;
+                cell.Style.ForeColor = Color.Empty;
                 return;
             }
             double val = double.Parse(cell.Value.ToString());
