@@ -175,6 +175,7 @@ namespace MivoZa
             this.colSpeed50.FillWeight = 1F;
             this.colSpeed50.HeaderText = "50 mm/s";
             this.colSpeed50.Name = "colSpeed50";
+            this.colSpeed50.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_0782_51_108_4_4_sine
             // 
