@@ -43,8 +43,18 @@ namespace MivoZa
 
 		public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
 		{
-			// Only onDataCellEndEdit runs the verdict, so loaded values are not recoloured here.
-			return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+			// Loaded values get the same verdict as edited ones; column 0 holds the row header.
+			bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+
+			foreach (DataGridViewRow row in dataGridView.Rows)
+			{
+				foreach (DataGridViewCell cell in row.Cells)
+				{
+					if (cell.ColumnIndex > 0) CalculateVerdict(cell);
+				}
+			}
+
+			return result;
 		}
 
 		public void ClearAll()
