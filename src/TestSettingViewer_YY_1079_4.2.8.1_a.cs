@@ -150,16 +150,26 @@ namespace MivoZa
 
         private void CalculateVerdict(DataGridViewCell cell)
         {
-            // Skips the header column and empty cells.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // Skips the header column; empty cells lose any earlier verdict.
+            if (cell.ColumnIndex == 0)
                 return;
+            if (cell.Value == null || cell.Value.ToString() == "")
+            {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
+                return;
+            }
             // Row 0 is the reference itself and gets no verdict.
             if (cell.RowIndex == 0)
                 return;
             object refCellValue = dataGridView[cell.ColumnIndex, 0].Value;
-            // With no reference in this column, the cell keeps whatever colour and Tag it had.
+            // With no reference in this column, the cell loses any earlier colour and Tag.
             if (refCellValue == null || refCellValue.ToString() == "")
+            {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
                 return;
+            }
             double refValue = double.Parse(refCellValue.ToString());
             double value = double.Parse(cell.Value.ToString());
             // Pass means within ±10 % of the same column's 0 mV reading, e.g. reference 2.0 allows
