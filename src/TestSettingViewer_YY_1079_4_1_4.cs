@@ -112,8 +112,8 @@ namespace MivoZa
         }
         /// <summary>
         /// The check box handlers edit these lists in place, so they always hold the ticked values.
-        /// A value ticked again is appended at the end, and row order can then differ from the
-        /// start-up order.
+        /// A value ticked again is put back at its check box position, so row order always matches
+        /// the start-up order.
         /// </summary>
         List<double> amplitudes = new List<double> { 2.0, -2.0, 100.0, -100.0, 300.0, -300.0, 500.0, -500.0, 700.0, -700.0 };
         List<double> durations = new List<double> { 0.1, 0.5, 1.0, 2.0 };
@@ -164,7 +164,8 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Switches only the check boxes and the interval. PreRun and PostRun call it around a run.
+        /// Switches the check boxes, the select-all and cancel-all buttons and the interval. PreRun
+        /// and PostRun call it around a run.
         /// </summary>
         public void EnableUI(bool enable)
         {
@@ -175,6 +176,8 @@ namespace MivoZa
                     checkBox.Enabled = enable;
                 }
             }
+            btnSelectAll.Enabled = enable;
+            btnCancelAll.Enabled = enable;
             numIntervalTime.Enabled = enable;  
         }
 
@@ -700,6 +703,8 @@ namespace MivoZa
             List<int> checkIndex = new List<int>();
             foreach (var setting in settings)
             {
+                // Refilled in check box order, so a select-all keeps the start-up row order.
+                ((System.Collections.IList)defaultSettings[setting.parametersIndex]).Clear();
                 i = 0;
                 for (; i < setting.checkBoxs.Length; ++i)
                 {
@@ -763,6 +768,8 @@ namespace MivoZa
                 {
                     UpdateParametersList(check, (List<string>)defaultSettings[parameterIndex],
                         settings[parameterIndex].Values[settingIndex]);
+                    ((List<string>)defaultSettings[parameterIndex]).Sort((a, b) =>
+                        settings[parameterIndex].Values.IndexOf(a).CompareTo(settings[parameterIndex].Values.IndexOf(b)));
                     IsString = true;
                     break;
                 }
@@ -772,6 +779,9 @@ namespace MivoZa
             {
                 UpdateParametersList(check, (List<double>)defaultSettings[parameterIndex],
                         double.Parse(settings[parameterIndex].Values[settingIndex]));
+                ((List<double>)defaultSettings[parameterIndex]).Sort((a, b) =>
+                    settings[parameterIndex].Values.FindIndex(v => double.Parse(v) == a)
+                        .CompareTo(settings[parameterIndex].Values.FindIndex(v => double.Parse(v) == b)));
             }
             CreateSampleRows();
         }
