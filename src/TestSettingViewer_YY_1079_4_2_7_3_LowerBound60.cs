@@ -58,8 +58,8 @@ namespace MivoZa
 
         public decimal InitialBPM
         {
-            // Returns 0 when no cell is selected, even though the field itself never goes below 3.
-            get { return dataGridView.CurrentCell == null ? 0m : numInitialBPM.Value; }
+            // Returns the configured rate; the field itself never goes below 3.
+            get { return numInitialBPM.Value; }
         }
 
         public double InitialFrequency
