@@ -292,6 +292,7 @@ namespace MivoZa
             this.colLL.FillWeight = 1F;
             this.colLL.HeaderText = "F(LL)";
             this.colLL.Name = "colLL";
+            this.colLL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_7_4
             // 
