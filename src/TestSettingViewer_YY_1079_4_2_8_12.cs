@@ -294,7 +294,7 @@ namespace MivoZa
             "Fail"});
             this.colLL.Name = "colLL";
             this.colLL.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colLL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colLL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV1
             // 
@@ -307,7 +307,7 @@ namespace MivoZa
             "Fail"});
             this.colV1.Name = "colV1";
             this.colV1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV2
             // 
@@ -320,7 +320,7 @@ namespace MivoZa
             "Fail"});
             this.colV2.Name = "colV2";
             this.colV2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV3
             // 
@@ -333,7 +333,7 @@ namespace MivoZa
             "Fail"});
             this.colV3.Name = "colV3";
             this.colV3.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV4
             // 
@@ -346,7 +346,7 @@ namespace MivoZa
             "Fail"});
             this.colV4.Name = "colV4";
             this.colV4.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV5
             // 
@@ -359,7 +359,7 @@ namespace MivoZa
             "Fail"});
             this.colV5.Name = "colV5";
             this.colV5.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV6
             // 
@@ -372,7 +372,7 @@ namespace MivoZa
             "Fail"});
             this.colV6.Name = "colV6";
             this.colV6.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colV6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colV6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_8_12
             // 
