@@ -168,10 +168,14 @@ namespace MivoZa {
     }
 
     void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell) {
-      // The label column and empty cells are not judged, so they keep whatever colour and Tag they
-      // already had.
-      if (cell.ColumnIndex == 0 || cell.Value == null ||
-        cell.Value.ToString() == "") return;
+      // The label column is not judged. Empty cells are not judged either and lose any earlier
+      // colour and Tag.
+      if (cell.ColumnIndex == 0) return;
+      if (cell.Value == null || cell.Value.ToString() == "") {
+        cell.Style.ForeColor = Color.Empty;
+        cell.Tag = null;
+        return;
+      }
 
       // Converts mV to mm at 10 mm per mV. For example, 0.5 mV becomes 5 mm and 5 mV becomes 50
       // mm.
