@@ -253,6 +253,7 @@ namespace MivoZa
             this.colLL.FillWeight = 1F;
             this.colLL.HeaderText = "F(LL)";
             this.colLL.Name = "colLL";
+            this.colLL.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV1
             // 
@@ -260,6 +261,7 @@ namespace MivoZa
             this.colV1.FillWeight = 1F;
             this.colV1.HeaderText = "C1";
             this.colV1.Name = "colV1";
+            this.colV1.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV2
             // 
@@ -267,6 +269,7 @@ namespace MivoZa
             this.colV2.FillWeight = 1F;
             this.colV2.HeaderText = "C2";
             this.colV2.Name = "colV2";
+            this.colV2.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV3
             // 
@@ -274,6 +277,7 @@ namespace MivoZa
             this.colV3.FillWeight = 1F;
             this.colV3.HeaderText = "C3";
             this.colV3.Name = "colV3";
+            this.colV3.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV4
             // 
@@ -281,6 +285,7 @@ namespace MivoZa
             this.colV4.FillWeight = 1F;
             this.colV4.HeaderText = "C4";
             this.colV4.Name = "colV4";
+            this.colV4.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV5
             // 
@@ -288,6 +293,7 @@ namespace MivoZa
             this.colV5.FillWeight = 1F;
             this.colV5.HeaderText = "C5";
             this.colV5.Name = "colV5";
+            this.colV5.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // colV6
             // 
@@ -295,6 +301,7 @@ namespace MivoZa
             this.colV6.FillWeight = 1F;
             this.colV6.HeaderText = "C6";
             this.colV6.Name = "colV6";
+            this.colV6.SortMode = DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_8_8_h
             // 
