@@ -237,9 +237,8 @@ namespace MivoZa
 
 		private void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell)
 		{
-			// Label cells and empty cells are left unjudged and keep whatever Tag they already
-			// had.
-			if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "") return;
+			// Label cells are left unjudged; empty cells lose any verdict they had before.
+			if (cell.ColumnIndex == 0) return;
 			if (cell.ColumnIndex == 1)
 			{
 				// A new reference changes the pass window for every other column in the row, so
@@ -248,6 +247,12 @@ namespace MivoZa
 				{
 					CalculateVerdict(dataGridView, dataGridView[i, cell.RowIndex]);
 				}
+				return;
+			}
+			if (cell.Value == null || cell.Value.ToString() == "")
+			{
+				cell.Style.ForeColor = Color.Black;
+				cell.Tag = null;
 				return;
 			}
 			DataGridViewCell cellRef = dataGridView[1, cell.RowIndex];
