@@ -194,8 +194,13 @@ namespace MivoZa
 
 		private void CalculateVerdict(System.Windows.Forms.DataGridViewCell cell)
 		{
-			if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+			if (cell.ColumnIndex == 0)
 			{
+				return;
+			}
+			if (cell.Value == null || cell.Value.ToString() == "")
+			{
+				cell.Tag = null;
 				return;
 			}
 
