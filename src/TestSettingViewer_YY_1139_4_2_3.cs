@@ -143,8 +143,8 @@ namespace MivoZa
 
         private void CalculateVerdict(DataGridViewCell cell)
         {
-            // Label cells and empty cells are skipped and keep whatever colour and Tag they had.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // Label cells and empty non-reference cells are skipped and keep whatever colour and Tag they had.
+            if (cell.ColumnIndex == 0 || ((cell.Value == null || cell.Value.ToString() == "") && cell.RowIndex != 0))
             {
                 return;
             }
