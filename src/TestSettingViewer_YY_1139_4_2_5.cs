@@ -159,7 +159,13 @@ namespace MivoZa
             // Indexed by row, so the rows must keep the 10, 20, 40 order in which InitDataGridView
             // adds them.
             double[] cycle = new double[] { 10, 20, 40 }; 
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString()=="") return;
+            if (cell.ColumnIndex == 0) return;
+            if (cell.Value == null || cell.Value.ToString()=="")
+            {
+                cell.Style.ForeColor = Color.Empty;
+                cell.Tag = null;
+                return;
+            }
             // The nominal length is the cycle count times the column index, so 25mm/s gives the
             // count itself and 50mm/s doubles it. Example: 40 cycles at 50mm/s gives 80, and
             // values from 76 to 84 pass.
