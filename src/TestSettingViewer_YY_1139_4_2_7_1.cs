@@ -61,8 +61,14 @@ namespace MivoZa
 
         private void CalculateVerdict(DataGridViewCell cell)
         {
-            // Row-label cells and empty cells keep their previous color and Tag.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "") return;
+            // Row-label cells are skipped; empty cells lose any previous verdict color and Tag.
+            if (cell.ColumnIndex == 0) return;
+            if (cell.Value == null || cell.Value.ToString() == "")
+            {
+                cell.Style.ForeColor = Color.Black;
+                cell.Tag = null;
+                return;
+            }
 
             // double.Parse throws on text that is not a number in the current culture.
             double tolerance = GetToleranceValueByCell(cell), result = double.Parse(cell.Value.ToString());            
