@@ -135,9 +135,9 @@ namespace MivoZa
         /// <param name="cell"></param>
         private void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell)
         {
-            // The label column and empty cells are skipped, so they keep their previous colour and
-            // Tag.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // The label column and empty reading cells are skipped, so they keep their previous
+            // colour and Tag.
+            if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
             {
                 return;
             }
