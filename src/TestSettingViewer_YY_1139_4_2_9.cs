@@ -227,7 +227,7 @@ namespace MivoZa
         /* 计算测试结果的判定 */
         private void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell)
         {
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
                 return;
 
             // Column 1 holds the reference reading, so changing it re-judges every measured column
