@@ -345,6 +345,11 @@ namespace MivoZa {
             if (dataGridView.CurrentCell == null) return;
             //計算Verdict
             CalculateVerdict(dataGridView, dataGridView.CurrentCell);
+            if (dataGridView.CurrentCell.RowIndex == VREF_ROW_INDEX) {
+                foreach (DataGridViewRow row in dataGridView.Rows) {
+                    CalculateVerdict(dataGridView, row.Cells[dataGridView.CurrentCell.ColumnIndex]);
+                }
+            }
             //更新Tab title
             tabControlLead.Invalidate();
         }
