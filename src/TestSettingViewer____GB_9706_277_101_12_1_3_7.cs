@@ -161,20 +161,23 @@ namespace MivoZa
                     if (!index.Equals(""))
                     {
                         allData[i].First.value = double.Parse(index);
+                        allData[i].First.textRed = PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX;
                     }
                     index = resultEle.GetAttribute("index2");
                     if (!index.Equals(""))
                     {
                         allData[i].Second.value = double.Parse(index);
+                        allData[i].Second.textRed = PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX;
                     }
                     index = resultEle.GetAttribute("index3");
                     if (!index.Equals(""))
                     {
                         allData[i].Third.value = double.Parse(index);
+                        allData[i].Third.textRed = PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX;
                     }
                 }
             }
-            // Verdicts are recalculated only for the signal currently shown.
+            // The grid and its colours are refreshed only for the signal currently shown.
             LoadData(currentSignalType);
             return true;
         }
