@@ -170,16 +170,16 @@ namespace MivoZa
         }
         public double GetRunPacingAmplitude()
         {
-            // With no cell selected this returns 0.5, which is not one of the configured
-            // amplitudes.
-            if (dataGridView.CurrentCell == null) { return 0.5; }
+            // With no cell selected, or with the header column selected, this returns 0.5, which
+            // is not one of the configured amplitudes.
+            if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1) { return 0.5; }
             int index = dataGridView.CurrentCell.ColumnIndex;
-            // Selecting the header column (index 0) gives index -1 and throws.
+            // The header column (index 0) is handled above, so index - 1 is never negative.
             return pacingAmplitues[index - 1];
         }
         public double GetRunPacingDuration()
         {
-            if (dataGridView.CurrentCell == null) { return 0; }
+            if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1) { return 0; }
             int index = dataGridView.CurrentCell.ColumnIndex;
             return pacingDurations[index - 1];
         }
