@@ -79,7 +79,7 @@ namespace MivoZa
                 DataGridViewCell cell = dataGridViews[tabControlLead.SelectedIndex].CurrentCell;
                 if (cell == null) return 0.0;
                 // Takes the header text before the first space, so "0.67 Hz" gives 0.67.
-                return double.Parse( colHeader[cell.ColumnIndex].Split(new char[]{' '})[0]);
+                return double.Parse( colHeader[cell.ColumnIndex].Split(new char[]{' '})[0], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
         public int DCOffset
