@@ -8,8 +8,8 @@
  * Minimize, Maximize, separator, Close), so MainForm's positions 5..12 land as on Windows.
  * InsertMenu, ModifyMenu and CheckMenuItem find an item by position with MF_BYPOSITION (0x400),
  * otherwise by command id, in the given menu only (not in its submenus). With MF_POPUP (0x10)
- * the id is the handle of a submenu, which GetSubMenu returns. ModifyMenu keeps the submenu of
- * an item that has one when the new flags lack MF_POPUP (MainForm relabels Language that way).
+ * the id is the handle of a submenu, which GetSubMenu returns; as on Windows, an MF_POPUP id that
+ * is no menu is refused, and ModifyMenu without MF_POPUP turns a submenu item into a plain one.
  * CheckMenuItem returns the previous state (MF_CHECKED 0x8 or 0), or -1 for no such item.
  * Labels are kept as the UTF-8 strings Mono passes.
  *
@@ -78,7 +78,7 @@ static void set_item(item *it, int flags, int id, const char *label)
 
 static int insert_at(menu *m, int index, int flags, int id, const char *label)
 {
-    if (m->count == MAX_ITEMS)
+    if (m->count == MAX_ITEMS || ((flags & MF_POPUP) && find_menu((void *)(intptr_t)id) == NULL))
         return 0;
     memmove(&m->items[index + 1], &m->items[index], (m->count - index) * sizeof(item));
     m->count++;
@@ -162,12 +162,9 @@ int ModifyMenu(void *hmenu, int position, int flags, int id, const char *label)
 
     if (m == NULL || (index = find_item(m, position, flags)) < 0)
         return 0;
+    if ((flags & MF_POPUP) && find_menu((void *)(intptr_t)id) == NULL)
+        return 0;
     it = &m->items[index];
-    if ((it->flags & MF_POPUP) && !(flags & MF_POPUP))
-    {
-        flags |= MF_POPUP;
-        id = it->id;
-    }
     set_item(it, flags, id, label);
     return 1;
 }
