@@ -195,7 +195,11 @@ namespace MivoZa
 				{
 					// Column 0 holds the fixed row labels and is kept.
 					if( colIndex != 0 )
+					{
 						cell.Value = "";
+						cell.Tag = null;
+						cell.Style.ForeColor = Color.Black;
+					}
 
 					colIndex++;
 				}
@@ -231,6 +235,8 @@ namespace MivoZa
 		private bool CalculateVerdict( DataGridViewCell cell )
 		{
 			DataGridViewCell targetCell = dataGridView.Rows[1].Cells[cell.ColumnIndex];
+			targetCell.Tag = null;
+			targetCell.Style.ForeColor = Color.Black;
 			if( targetCell.Value == null || targetCell.Value.ToString() == "" )
 				return false;
 

@@ -242,13 +242,14 @@ namespace MivoZa
         /// </summary>
         public void ClearAll()
         {
-            // Only values are reset; cell colours, tags and TextColor keep their last state until
-            // Verdict runs again.
+            // Values, TextColor and the open cells' colour are reset; cell tags keep their last
+            // state.
             foreach (var data in datas)
             {
                 data.S1Close = 0;
                 data.S1Open.value = 0;
             }
+            textColor = Color.Black;
 
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
@@ -259,6 +260,7 @@ namespace MivoZa
 
                 row.Cells[(int)POSITION_COL.S1_CLOSE].Value = "";
                 row.Cells[(int)POSITION_COL.S1_OPEN].Value = "";
+                row.Cells[(int)POSITION_COL.S1_OPEN].Style.ForeColor = Color.Black;
             }
         }
         #region Private

@@ -55,9 +55,9 @@ namespace MivoZa
                     if (cell.Value != null)
                     {
                         result.SetAttribute("col" + j.ToString(), cell.Value.ToString());
-                        // A cell with no Tag, meaning it was never judged, is written as "True"
-                        // here. SaveTestResultTable2 omits the verdict in that case instead.
-                        result.SetAttribute("verdict" + j.ToString(), ((cell.Tag == null) || ((int)cell.Tag == 1)) ? "True" : "Fail");
+                        // A cell with no Tag, meaning it was never judged, or with no value, is
+                        // written as "True" here. SaveTestResultTable2 omits the verdict instead.
+                        result.SetAttribute("verdict" + j.ToString(), ((cell.Tag == null) || (cell.Value.ToString() == "") || ((int)cell.Tag == 1)) ? "True" : "Fail");
                     }
                 }
                 results.AppendChild(result);
@@ -118,7 +118,7 @@ namespace MivoZa
                         if (cell.Value != null)
                         {
                             result.SetAttribute("col" + j.ToString(), cell.Value.ToString());
-                            if (cell.Tag != null)
+                            if (cell.Tag != null && cell.Value.ToString() != "")
                             {
                                 result.SetAttribute("verdict" + j.ToString(), ((int)cell.Tag == 1) ? "True" : "Fail");
                             }

@@ -193,6 +193,7 @@ namespace MivoZa
 			{
 				tableData[i].ClearAll();
 			}
+			tabControlLead.Invalidate();
 		}
 
 		public string CurrentSignalType

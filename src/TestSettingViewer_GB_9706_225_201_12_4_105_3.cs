@@ -187,7 +187,9 @@ namespace MivoZa
             for (int i = 0; i < TABLE_LEN; i++)
             {
                 tablesData[i].ClearAll();
+                tablesData[i].Verdict();
             }
+            tabControlLead.Invalidate();
         }
 
         public void CheckLicense()

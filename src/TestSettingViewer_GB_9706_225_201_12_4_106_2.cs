@@ -291,6 +291,7 @@ namespace MivoZa
                         // Sets an empty string rather than null, which CalculateVerdict treats as
                         // N/A. Column 0 keeps its lead labels.
                         cell.Value = "";
+                        cell.Tag = null;
                     }
                     column++;
                 }

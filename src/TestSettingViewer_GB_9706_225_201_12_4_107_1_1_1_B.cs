@@ -196,6 +196,8 @@ namespace MivoZa
 		bool CalculateVerdict(DataGridViewCell cell)
 		{
 			var targetCell = dataGridView.Rows[1].Cells[cell.ColumnIndex];
+			targetCell.Tag = null;
+			targetCell.Style.ForeColor = System.Drawing.Color.Black;
 			if (targetCell.Value == null || targetCell.Value.ToString() == "")
 				return false;
 			if (cell.Value == null)

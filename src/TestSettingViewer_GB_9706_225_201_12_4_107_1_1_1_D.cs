@@ -201,7 +201,11 @@ namespace MivoZa
 				{
 					// Column 0 holds the row labels, so it is kept.
 					if (i != 0)
+					{
 						cell.Value = "";
+						cell.Tag = null;
+						cell.Style.ForeColor = Color.Black;
+					}
 					i++;
 				}
 			}
@@ -230,7 +234,11 @@ namespace MivoZa
 			// 僅第二行需要計算 Verdict
 			DataGridViewCell cellMeasured = this.dataGridView.Rows[1].Cells[cell.ColumnIndex];
 			if (cellMeasured.Value == null || cellMeasured.Value.ToString() == "")
+			{
+				cellMeasured.Tag = null;
+				cellMeasured.Style.ForeColor = Color.Black;
 				return false;
+			}
 
 			// With no value in the given cell, the measured cell is shown as passed.
 			if (cell.Value == null)

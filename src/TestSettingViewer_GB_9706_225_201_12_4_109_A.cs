@@ -247,8 +247,8 @@ namespace MivoZa
                 for (int j = 1; j < this.dataGridView.ColumnCount; j++)
                 {
                     DataGridViewCell cell = this.dataGridView.Rows[i].Cells[j];
-                    // A missing attribute yields an empty string, which CalculateVerdict skips,
-                    // leaving that cell's colour and Tag as they were.
+                    // A missing attribute yields an empty string, which CalculateVerdict skips, so
+                    // the cell keeps the black colour and null Tag that ClearAll gave it.
                     cell.Value = xmlResult.GetAttribute("index" + j.ToString());
                     // The verdict is recomputed from the value; the saved verdict attributes are
                     // never read back.
@@ -275,6 +275,8 @@ namespace MivoZa
                     {
                         // Column 0 is skipped because it holds the fixed item names.
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     ++column;
                 }

@@ -10,7 +10,7 @@ namespace MivoZa
 {
 	/// <summary>
 	/// Named set of per-lead cells. Each cell starts with textRed set; Clear zeroes every value and
-	/// drops the red flag.
+	/// sets textRed back to true.
 	/// </summary>
 	public class DataGB227_106_height
 	{
@@ -42,7 +42,7 @@ namespace MivoZa
             foreach (var cell in Leads)
             {
                 cell.value = 0;
-                cell.textRed = false;
+                cell.textRed = true;
             }
         }
     }

@@ -232,7 +232,7 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Clears values only. Colours and Tags stay until the next VerdictAll.
+        /// Clears values, Tags and colours.
         /// </summary>
         public void ClearAll()
         {
@@ -241,6 +241,11 @@ namespace MivoZa
             dataGridView.Rows[0].Cells[3].Value = "";
             dataGridView.Rows[0].Cells[4].Value = "";
             dataGridView.Rows[0].Cells[5].Value = "";
+            for (int i = 1; i <= 5; i++)
+            {
+                dataGridView.Rows[0].Cells[i].Tag = null;
+                dataGridView.Rows[0].Cells[i].Style.ForeColor = Color.Black;
+            }
         }
 
         public void CheckLicense()

@@ -174,6 +174,8 @@ namespace MivoZa
                     if (index > 0)
                     {
                         cell.Value = "";
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
                     index++;
                 }

@@ -223,6 +223,8 @@ namespace MivoZa
         private bool CalculateVerdict(DataGridViewCell cell)
         {
             DataGridViewCell cellResult = dataGridView.Rows[(int)SignalType.VPP].Cells[cell.ColumnIndex];
+            cellResult.Tag = null;
+            cellResult.Style.ForeColor = System.Drawing.Color.Black;
             if (cellResult.Value == null || cellResult.Value.ToString() == "")
             {
                 return false;

@@ -252,6 +252,8 @@ namespace MivoZa
             DataGridViewCell operation = this.dataGridView.Rows[1].Cells[cell.ColumnIndex];
             if (operation.Value == null || operation.Value.ToString() == "")
             {
+                operation.Tag = null;
+                operation.Style.ForeColor = Color.Black;
                 return false;
             }
 

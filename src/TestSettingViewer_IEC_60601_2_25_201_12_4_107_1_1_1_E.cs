@@ -277,9 +277,11 @@ namespace MivoZa
             DataGridViewCell V20_indexCell = this.dataGridView.Rows[1].Cells[cell.ColumnIndex];
 
             // With no 20 ms reading there is nothing to judge; its previous Tag and colour are
-            // left unchanged.
+            // reset.
             if (null == V20_indexCell.Value || V20_indexCell.Value.ToString() == string.Empty)
             {
+                V20_indexCell.Tag = null;
+                V20_indexCell.Style.ForeColor = Color.Black;
                 return false;
             }
 

@@ -194,21 +194,18 @@ namespace MivoZa
 
                 int rowCount = 0;
                 // Elements map to grid rows by position; a list longer than the row count would
-                // index past the arrays. The verdict attributes are not read; LoadData recomputes
-                // them.
+                // index past the arrays. The verdict attributes are not read; each value is
+                // re-judged here, and an empty one loads as 0 with the pass flag a new entry
+                // starts with.
                 foreach (XmlElement dataResult in results)
                 {
                     string dummy = dataResult.GetAttribute("index1");
-                    if (!dummy.Equals(""))
-                    {
-                        allData[i].DC[rowCount].value = double.Parse(dummy);
-                    }
+                    allData[i].DC[rowCount].value = dummy.Equals("") ? 0 : double.Parse(dummy);
+                    allData[i].DC[rowCount].textRed = allData[i].DC[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[rowCount].value && allData[i].DC[rowCount].value <= PASS_RANGE_MAX[i]);
 
                     dummy = dataResult.GetAttribute("index2");
-                    if (!dummy.Equals(""))
-                    {
-                        allData[i].Common[rowCount].value = double.Parse(dummy);
-                    }
+                    allData[i].Common[rowCount].value = dummy.Equals("") ? 0 : double.Parse(dummy);
+                    allData[i].Common[rowCount].textRed = allData[i].Common[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[rowCount].value && allData[i].Common[rowCount].value <= PASS_RANGE_MAX[i]);
 
                     rowCount++;
 

@@ -227,11 +227,12 @@ namespace MivoZa {
 					// Column 0 holds the offset labels and keeps them.
 					if ( index != 0 ) {
 						cell.Value = "";
+						cell.Style.ForeColor = System.Drawing.Color.Empty;
                     }
 					index++;
 				}
 			}
-			allData.Clear();
+			allData = new Data_107_2( dataGridView.RowCount );
 		}
 
 		public void CheckLicense() {

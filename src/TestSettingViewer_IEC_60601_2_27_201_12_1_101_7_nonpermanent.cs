@@ -188,11 +188,13 @@ namespace MivoZa
                     {
                         // Parsed with the current culture, as ToString wrote it on save.
                         allData[i].value = double.Parse(index1);
+                        allData[i].textRed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
                     }
                 }
             }
 
-            // Stored verdicts are not read; only the shown type's verdict is recomputed.
+            // Stored verdicts are not read; each loaded value is re-judged above, and LoadData
+            // shows and recolours the current type's value.
             LoadData(currentSignalType);
             return true;
         }

@@ -129,7 +129,7 @@ namespace MivoZa
             }          
             
             // Recomputes colours and tags from the loaded values. The label column and empty cells
-            // are skipped inside CalculateVerdict.
+            // other than Vref are skipped inside CalculateVerdict.
             foreach (DataGridViewRow row in dataGridView.Rows)
             {               
                 foreach (DataGridViewCell cell in row.Cells)
@@ -156,6 +156,8 @@ namespace MivoZa
                     if (col != 0)
                     {
                         cell.Value = string.Empty;
+                        cell.Tag = null;
+                        cell.Style.ForeColor = Color.Black;
                     }
 
                     col++;
@@ -183,24 +185,28 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Runs for each edited or loaded cell and skips the label column and empty cells. Returns
-        /// the range result, or false when no verdict could be made.
+        /// Runs for each edited or loaded cell and skips the label column and empty cells other
+        /// than Vref. Returns the range result, or false when no verdict could be made.
         /// </summary>
         private bool CalculateVerdict(DataGridViewCell cell)
         {
             if (cell.ColumnIndex == 0 ||
-                cell.Value == null || cell.Value.ToString() == string.Empty)
+                (cell.ColumnIndex != VREF_INDEX && (cell.Value == null || cell.Value.ToString() == string.Empty)))
             {
                 return false;
             }
 
             double vref = GetCellData(VREF_INDEX);
             // An empty cell and a typed zero both read as 0, so no range check is made until Vref
-            // and Vtest are both nonzero.
+            // and Vtest are both nonzero. Without a Vref the given cell and the Vtest cell are
+            // reset to black/pass.
             if (vref == 0)
             {
                 cell.Style.ForeColor = Color.Black;
                 cell.Tag = 1;
+                DataGridViewCell measuredCell = dataGridView.Rows[0].Cells[VTEST_INDEX];
+                measuredCell.Style.ForeColor = Color.Black;
+                measuredCell.Tag = 1;
                 return false;
             }
             

@@ -42,7 +42,15 @@ namespace MivoZa
 
         public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
         {
-            return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                for (int i = 1; i < row.Cells.Count; i++)
+                {
+                    CalculateVerdict(row.Cells[i]);
+                }
+            }
+            return result;
         }
 
         public void ClearAll()
@@ -59,9 +67,9 @@ namespace MivoZa
 
         private bool CalculateVerdict(DataGridViewCell cell)
         {
-            // An empty cell returns false and leaves colour and Tag unchanged.
+            // An empty cell returns false with its colour reset and its Tag cleared.
             if (cell.Value == null || cell.Value.ToString() == "")
-            { return false; }
+            { cell.Style.ForeColor = Color.Black; cell.Tag = null; return false; }
 
             // Row 0 holds the 1-minute reference, so it always passes, resets colour and Tag, and
             // re-judges the 1-hour cell in the same column.

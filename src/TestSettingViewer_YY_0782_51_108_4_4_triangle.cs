@@ -52,7 +52,15 @@ namespace MivoZa
 
         public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
         {
-            return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                for (int i = 1; i < row.Cells.Count; i++)
+                {
+                    CalculateVerdict(row.Cells[i]);
+                }
+            }
+            return result;
         }
 
         public void ClearAll()
@@ -68,8 +76,13 @@ namespace MivoZa
 
         bool CalculateVerdict(DataGridViewCell cell)
         {
-            // Empty cells return false and keep their colour and Tag as they were.
-            if ((cell.Value == null) || (cell.Value.ToString() == "")) return false;
+            // Empty cells return false with their colour reset and their Tag cleared.
+            if ((cell.Value == null) || (cell.Value.ToString() == ""))
+            {
+                cell.Style.ForeColor = Color.Black;
+                cell.Tag = null;
+                return false;
+            }
 
             double value = double.Parse(cell.Value.ToString());
             // Expected values by [row, column], matching the row added in the constructor and the

@@ -84,7 +84,15 @@ namespace MivoZa
 
         public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
         {
-            return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                for (int i = 1; i < row.Cells.Count; i++)
+                {
+                    CalculateVerdict(row.Cells[i]);
+                }
+            }
+            return result;
         }
 
         public void ClearAll()

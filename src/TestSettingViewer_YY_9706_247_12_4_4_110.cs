@@ -154,8 +154,14 @@ namespace MivoZa
 
         private bool CalculateVerdict(DataGridViewCell cell)
         {
-            if (cell.Value == null || cell.ColumnIndex == 0 || (cell.Value.ToString() == ""))
+            if (cell.ColumnIndex == 0)
             {
+                return false;
+            }
+            if (cell.Value == null || (cell.Value.ToString() == ""))
+            {
+                cell.Style.ForeColor = Color.Black;
+                cell.Tag = null;
                 return false;
             }
             // A time error up to and including 30 passes. Parse uses the current culture and
