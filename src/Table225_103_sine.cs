@@ -156,7 +156,7 @@ namespace MivoZa
             {
                 // Takes the number before the first space of the row header, so "0.67 Hz" gives
                 // 0.67.
-                return double.Parse(dataGridView.CurrentRow.Cells[0].Value.ToString().Split(' ')[0]);
+                return double.Parse(dataGridView.CurrentRow.Cells[0].Value.ToString().Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

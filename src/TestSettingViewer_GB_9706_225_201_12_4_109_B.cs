@@ -74,7 +74,7 @@ namespace MivoZa
         {
             get
             {
-                if (dataGridView.CurrentCell == null)
+                if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1)
                     return "";
                 // Valid only when the current cell is in a lead column, 1 to 9. For example,
                 // column 3 gives "LL".
@@ -86,7 +86,7 @@ namespace MivoZa
         {
             get
             {
-                if (dataGridView.CurrentCell == null)
+                if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1)
                     return "";
                 // Same index rule as OuputLead: column 1 gives "II" and column 3 gives "III".
                 return measureLead[dataGridView.CurrentCell.ColumnIndex - 1];

@@ -206,9 +206,8 @@ namespace MivoZa
 
         private void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Nothing is coloured until the 50 Hz cell has a value, even when the edited cell is
-            // the 60 Hz one.
-            if (dataGridView.Rows[0].Cells[COL_INDEX_50].Value == null)
+            // Nothing is coloured while the edited cell has no value.
+            if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
             {
                 return;
             }

@@ -745,7 +745,7 @@ namespace MivoZa
                     }
                     if (!isString)
                     {
-                        this.UpdateParametersList<double>(check, (List<double>)(this.defaultSettings[item.parametersIndex]), double.Parse(item.Values[i]));
+                        this.UpdateParametersList<double>(check, (List<double>)(this.defaultSettings[item.parametersIndex]), double.Parse(item.Values[i], System.Globalization.CultureInfo.InvariantCulture));
                     }
 
                 }
@@ -806,7 +806,7 @@ namespace MivoZa
             }
             if (!isString)
             {
-                this.UpdateParametersList<double>(isCheck, (List<double>)(this.defaultSettings[parameterIndex]), double.Parse(settings[parameterIndex].Values[settingIndex]));
+                this.UpdateParametersList<double>(isCheck, (List<double>)(this.defaultSettings[parameterIndex]), double.Parse(settings[parameterIndex].Values[settingIndex], System.Globalization.CultureInfo.InvariantCulture));
             }
 
             CreateSampleRows();

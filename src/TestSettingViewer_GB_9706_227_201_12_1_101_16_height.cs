@@ -420,9 +420,8 @@ namespace MivoZa {
         }
 
         private void onDataCellEndEdit(object sender, DataGridViewCellEventArgs e) {
-            // Until row 0, column 1 has held a value (set by LoadData, ClearAll or an edit), edits
-            // are not copied into allData.
-            if (null == dataGridView.Rows[0].Cells[1].Value) {
+            // Nothing is copied into allData while there is no current cell.
+            if (null == dataGridView.CurrentCell) {
                 return;
             }
             UpdateData((int)currentOutputFunction);

@@ -96,12 +96,11 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// Requires a current cell. Does nothing while that cell's Value is null, as in a cell
-        /// never written; ClearAll sets "" in row 0.
+        /// Does nothing without a current cell.
         /// </summary>
         public void SetTime(double time)
         {
-            if (dataGridView.CurrentCell.Value == null)
+            if (dataGridView.CurrentCell == null)
             {
                 return;
             }

@@ -227,7 +227,7 @@ namespace MivoZa
             /// Takes the number before the first space of the row header: "0.67 Hz" gives 0.67, "40
             /// Hz" gives 40.
             /// </summary>
-            public double Frequence { get { return double.Parse(dataGridView.CurrentRow.Cells[0].Value.ToString().Split(' ')[0]); } }
+            public double Frequence { get { return double.Parse(dataGridView.CurrentRow.Cells[0].Value.ToString().Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture); } }
             /// <summary>
             /// The number before the first space of the current column header is the offset: "300
             /// mV" gives 300, "-300 mV + 620 kΩ" gives -300, "0 mV (Vref)" gives 0.

@@ -55,9 +55,9 @@ namespace MivoZa
 		/// Column 0 holds the check-item text, so lead column c maps to outputLead[c - 1]. For
 		/// example, column 1 (R(RA)) maps to "RA".
 		/// </summary>
-		public string OuputLead { get { return dataGridView.CurrentCell != null ? outputLead[dataGridView.CurrentCell.ColumnIndex - 1] : ""; } }
+		public string OuputLead { get { return dataGridView.CurrentCell != null && dataGridView.CurrentCell.ColumnIndex > 0 ? outputLead[dataGridView.CurrentCell.ColumnIndex - 1] : ""; } }
 
-		public string MeasureLead { get { return dataGridView.CurrentCell != null ? measureLead[dataGridView.CurrentCell.ColumnIndex - 1] : ""; } }
+		public string MeasureLead { get { return dataGridView.CurrentCell != null && dataGridView.CurrentCell.ColumnIndex > 0 ? measureLead[dataGridView.CurrentCell.ColumnIndex - 1] : ""; } }
 
 		public string TestString
 		{

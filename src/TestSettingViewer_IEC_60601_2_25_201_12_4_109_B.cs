@@ -54,13 +54,13 @@ namespace MivoZa
         {
             get
             {
-                if (dataGridView.CurrentCell == null)
+                if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1)
                 {
                     // For initialize.
                     return "";
                 }
-                // Lead columns start at 1, and the CellEnter handler moves the selection off
-                // column 0.
+                // Lead columns start at 1. Column 0 can be current until the CellEnter handler
+                // moves the selection off it, and gets "" above.
                 return outputLead[dataGridView.CurrentCell.ColumnIndex - 1];
             }
         }
@@ -69,7 +69,7 @@ namespace MivoZa
         {
             get
             {
-                if (dataGridView.CurrentCell == null)
+                if (dataGridView.CurrentCell == null || dataGridView.CurrentCell.ColumnIndex < 1)
                 {
                     // For initialize.
                     return "";

@@ -232,10 +232,14 @@ namespace MivoZa
                 return true;
             int rowIndex = 0;
             // Saved rows are matched to grid rows by position only. The report must list its rows
-            // in the order CreateSampleRows builds for the same ticks, and must not hold more rows
-            // than the grid.
+            // in the order CreateSampleRows builds for the same ticks; rows beyond the grid are
+            // ignored.
             foreach (XmlElement xnRow in xnlRows)
             {
+                if (rowIndex >= dataGridView.RowCount)
+                {
+                    break;
+                }
                 for (int colIndex = COL_RESULT_INDEX; colIndex < dataGridView.ColumnCount; colIndex++)
                 {
                     DataGridViewCell cell = dataGridView.Rows[rowIndex].Cells[colIndex];
@@ -403,17 +407,17 @@ namespace MivoZa
             // rows. If any parameter has no ticked value, no rows are built.
             BindingList<TestData227_13> otherTestDataList = new BindingList<TestData227_13>();
             int count = 0;
-            foreach (var amp in (List<double>)defaultSettings[(int)Parameters.Amplitude])
+            foreach (var amp in ((List<double>)defaultSettings[(int)Parameters.Amplitude]).OrderBy(x => amplitudes.IndexOf(x)))
             {
-                foreach (var durtion in (List<double>)defaultSettings[(int)Parameters.Duration])
+                foreach (var durtion in ((List<double>)defaultSettings[(int)Parameters.Duration]).OrderBy(x => durations.IndexOf(x)))
                 {
-                    foreach (var sync in (List<string>)defaultSettings[(int)Parameters.Sync])
+                    foreach (var sync in ((List<string>)defaultSettings[(int)Parameters.Sync]).OrderBy(x => syncs.IndexOf(x)))
                     {
-                        foreach (var mode in (List<string>)defaultSettings[(int)Parameters.Mode])
+                        foreach (var mode in ((List<string>)defaultSettings[(int)Parameters.Mode]).OrderBy(x => modes.IndexOf(x)))
                         {
-                            foreach (var over in (List<double>)defaultSettings[(int)Parameters.OvershootTime])
+                            foreach (var over in ((List<double>)defaultSettings[(int)Parameters.OvershootTime]).OrderBy(x => overshoots.IndexOf(x)))
                             {
-                                foreach (var qrst in (List<string>)defaultSettings[(int)Parameters.QRST])
+                                foreach (var qrst in ((List<string>)defaultSettings[(int)Parameters.QRST]).OrderBy(x => qrsts.IndexOf(x)))
                                 {
                                     var probeRow = new TestData227_13(true, amp, durtion, sync, mode, over, qrst, 0.0, "");
 
@@ -881,7 +885,8 @@ namespace MivoZa
         /// <summary>
         /// Handles one checkbox toggle: the value is added to or removed from its list in
         /// defaultSettings, then all rows are regenerated. A re-ticked value is appended at the end
-        /// of its list, so its rows come after the others.
+        /// of its list; CreateSampleRows still builds the rows in the order of the full option
+        /// lists.
         /// </summary>
         private void onCheckedChanged(Object sender, EventArgs e)
         {

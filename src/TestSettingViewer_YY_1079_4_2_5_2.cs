@@ -56,7 +56,7 @@ namespace MivoZa
                 if (dataGridView.CurrentCell == null) return 0;
                 // Row index maps straight to rowHeaders; the text before the first space is
                 // parsed, so "0.07 mV" gives 0.07. Every header must keep the "number unit" form.
-                return double.Parse(rowHeaders[dataGridView.CurrentCell.RowIndex].Split(' ')[0]);
+                return double.Parse(rowHeaders[dataGridView.CurrentCell.RowIndex].Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

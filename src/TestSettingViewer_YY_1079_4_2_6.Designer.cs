@@ -217,6 +217,7 @@ namespace MivoZa
             this.col3.FillWeight = 1F;
             this.col3.HeaderText = "F(LL)";
             this.col3.Name = "col3";
+            this.col3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_6
             // 

@@ -45,9 +45,7 @@ namespace MivoZa
         {
             get
             {
-                // With no cell selected this returns 0 rather than the entered limit, so the
-                // frequency below is also 0.
-                if (dataGridView.CurrentCell == null) return 0;
+                // Returns the entered limit; the field itself never goes below 3.
                 return numBPM.Value;
             }
         }

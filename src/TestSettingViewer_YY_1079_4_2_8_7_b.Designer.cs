@@ -109,6 +109,7 @@ namespace MivoZa
             this.colLL.FillWeight = 1F;
             this.colLL.HeaderText = "F(LL)";
             this.colLL.Name = "colLL";
+            this.colLL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV1
             // 
@@ -116,6 +117,7 @@ namespace MivoZa
             this.colV1.FillWeight = 1F;
             this.colV1.HeaderText = "C1";
             this.colV1.Name = "colV1";
+            this.colV1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV2
             // 
@@ -123,6 +125,7 @@ namespace MivoZa
             this.colV2.FillWeight = 1F;
             this.colV2.HeaderText = "C2";
             this.colV2.Name = "colV2";
+            this.colV2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV3
             // 
@@ -130,6 +133,7 @@ namespace MivoZa
             this.colV3.FillWeight = 1F;
             this.colV3.HeaderText = "C3";
             this.colV3.Name = "colV3";
+            this.colV3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV4
             // 
@@ -137,6 +141,7 @@ namespace MivoZa
             this.colV4.FillWeight = 1F;
             this.colV4.HeaderText = "C4";
             this.colV4.Name = "colV4";
+            this.colV4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV5
             // 
@@ -144,6 +149,7 @@ namespace MivoZa
             this.colV5.FillWeight = 1F;
             this.colV5.HeaderText = "C5";
             this.colV5.Name = "colV5";
+            this.colV5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV6
             // 
@@ -151,6 +157,7 @@ namespace MivoZa
             this.colV6.FillWeight = 1F;
             this.colV6.HeaderText = "C6";
             this.colV6.Name = "colV6";
+            this.colV6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_8_7_b
             // 

@@ -334,6 +334,7 @@ namespace MivoZa
             this.colLL.FillWeight = 1F;
             this.colLL.HeaderText = "F(LL)";
             this.colLL.Name = "colLL";
+            this.colLL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV1
             // 
@@ -341,6 +342,7 @@ namespace MivoZa
             this.colV1.FillWeight = 1F;
             this.colV1.HeaderText = "C1";
             this.colV1.Name = "colV1";
+            this.colV1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV2
             // 
@@ -348,6 +350,7 @@ namespace MivoZa
             this.colV2.FillWeight = 1F;
             this.colV2.HeaderText = "C2";
             this.colV2.Name = "colV2";
+            this.colV2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV3
             // 
@@ -355,6 +358,7 @@ namespace MivoZa
             this.colV3.FillWeight = 1F;
             this.colV3.HeaderText = "C3";
             this.colV3.Name = "colV3";
+            this.colV3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV4
             // 
@@ -362,6 +366,7 @@ namespace MivoZa
             this.colV4.FillWeight = 1F;
             this.colV4.HeaderText = "C4";
             this.colV4.Name = "colV4";
+            this.colV4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV5
             // 
@@ -369,6 +374,7 @@ namespace MivoZa
             this.colV5.FillWeight = 1F;
             this.colV5.HeaderText = "C5";
             this.colV5.Name = "colV5";
+            this.colV5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // colV6
             // 
@@ -376,6 +382,7 @@ namespace MivoZa
             this.colV6.FillWeight = 1F;
             this.colV6.HeaderText = "C6";
             this.colV6.Name = "colV6";
+            this.colV6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // TestSettingViewer_YY_1079_4_2_8_8_b
             // 

@@ -164,7 +164,7 @@ namespace MivoZa {
     private double getAmplitude(DataGridViewCell cell) {
       if (cell == null) return 0;
       return Double.Parse(
-        rowHeader[cell.RowIndex].Split(' ')[0]);
+        rowHeader[cell.RowIndex].Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell) {

@@ -123,8 +123,8 @@ namespace MivoZa
             double refValue, testValue;
 
             // Column 0 holds the row label. A blank measured cell keeps whatever colour and Tag it
-            // already had.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // already had; a blank reference still re-judges its row.
+            if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
                 return;
 
             // A change to the reference re-judges every measured cell in the same row, since they

@@ -126,9 +126,9 @@ namespace MivoZa
         /// </summary>
         void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell)
         {
-            // Column 0 holds the row label. Empty cells get no verdict and keep their previous
-            // colour and Tag.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // Column 0 holds the row label. Empty measured cells get no verdict and keep their
+            // previous colour and Tag.
+            if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
             {
                 return;
             }

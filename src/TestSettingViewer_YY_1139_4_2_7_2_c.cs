@@ -137,9 +137,9 @@ namespace MivoZa
 
         private void CalculateVerdict(DataGridView dataGridView, DataGridViewCell cell)
         {
-            // The label column and empty cells are skipped, so their Tag and colour stay as they
-            // were.
-            if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+            // The label column and empty reading cells are skipped, so their Tag and colour stay
+            // as they were.
+            if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
             {
                 return;
             }

@@ -97,7 +97,7 @@ namespace MivoZa
 
 		private void CalculateVerdict(DataGridViewCell cell)
 		{
-			if (cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "")
+			if (cell.ColumnIndex == 0 || (cell.ColumnIndex != 1 && (cell.Value == null || cell.Value.ToString() == "")))
 			{
 				return;
 			}

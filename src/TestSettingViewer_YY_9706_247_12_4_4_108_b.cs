@@ -55,7 +55,7 @@ namespace MivoZa
         /// </summary>
         public double Frequency
         {
-            get { return double.Parse(rowHeader[CurrentCell == null ? 0 : CurrentCell.RowIndex].Split(' ')[0]); }
+            get { return double.Parse(rowHeader[CurrentCell == null ? 0 : CurrentCell.RowIndex].Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         /// <summary>
