@@ -145,5 +145,21 @@ namespace QuanoRa.Tests
                 Assert.Equal(screen.TestString, item.Description);
             });
         }
+
+        [Fact]
+        public void ClearedAspectScreenSavesNoFailVerdicts()
+        {
+            Ui.Run(() =>
+            {
+                var controller = new TestController_GB_9706_227_201_12_1_101_16_aspect(Stub.Document("GB 9706.227:2021", "gb_9706_227_201_12_1_101_16_aspect", ""));
+                ((ITestSettingViewer)controller.TestViewer).ClearAll();
+                XmlDocument results = new XmlDocument();
+                results.LoadXml("<Standards><Standard name=\"GB 9706.227:2021\"><TestItems/></Standard></Standards>");
+                controller.SaveToDocument(results, results.SelectSingleNode("//TestItems"));
+                XmlNodeList verdicts = results.SelectNodes("//Result/@*[starts-with(local-name(), 'verdict')]");
+                Assert.NotEmpty(verdicts.Cast<XmlAttribute>());
+                Assert.All(verdicts.Cast<XmlAttribute>(), verdict => Assert.Equal("True", verdict.Value));
+            });
+        }
     }
 }

@@ -124,5 +124,38 @@ namespace QuanoRa.Tests
                 Assert.Equal("10 RA", Description(digital));
             });
         }
+
+        [Fact]
+        public void PacingScreenWithTheLabelColumnCurrentGivesTheDefaultPacing()
+        {
+            Ui.Run(() =>
+            {
+                var c = Open<TestController_YY_9706_247_12_4_4_109_visible>("yy_9706_247_201_12_4_4_109_visible", "{pacingAmplitude} {pacingDuration}");
+                DataGridView grid = (DataGridView)c.TestViewer.Controls.Find("dataGridViewCH1", true)[0];
+                grid.CurrentCell = grid[0, 0];
+                Assert.Equal("0.5 0", Description(c));
+            });
+        }
+
+        [Fact]
+        public void AmplitudeTableTurnsGreenWhenEveryReadingPasses()
+        {
+            Ui.Run(() =>
+            {
+                DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+                var table = new Table247_12_4_4_101(grid);
+                table.InitTable(true, new[] { "Amp 0.5 mV", "Amp 1 mV", "Amp 2 mV", "Amp 10 mV", "Amp 5 mV" },
+                    new[] { "", "DC 0 mV", "DC 300 mV", "DC -300 mV", "DC 100 mV" }, new[] { "c0", "c1", "c2", "c3", "c4" });
+                for (int row = 0; row < 5; row++)
+                {
+                    for (int column = 1; column < 5; column++)
+                    {
+                        grid[column, row].Value = table.GetAmplitude(row).ToString();
+                    }
+                }
+                table.UpdateAllData();
+                Assert.Equal(System.Drawing.Color.Green, table.TextColor);
+            });
+        }
     }
 }

@@ -115,5 +115,30 @@ namespace QuanoRa.Tests
                 }
             });
         }
+
+        [Fact]
+        public void LoadedReadingsAreJudgedAndAnEmptiedOneSavesNoOldVerdict()
+        {
+            Ui.Run(() =>
+            {
+                const string yy1139 = "YY 1139:2013";
+                var saved = Open<TestController_YY_1139_4_2_7_3>(yy1139, "yy_1139_4_2_7_3", "");
+                // Row 0 passes from 19 to 21.
+                Select(saved, 1, 0).Value = "30";
+                XmlDocument results = new XmlDocument();
+                results.LoadXml("<Standards><Standard name=\"" + yy1139 + "\"><TestItems/></Standard></Standards>");
+                saved.SaveToDocument(results, results.SelectSingleNode("//TestItems"));
+                var loaded = Open<TestController_YY_1139_4_2_7_3>(yy1139, "yy_1139_4_2_7_3", "");
+                Assert.True(((ITestSettingViewer)loaded.TestViewer).LoadTestResult(loaded, results, loaded.FindTestResultNode(results)));
+                DataGridViewCell cell = Select(loaded, 1, 0);
+                Assert.Equal(0, cell.Tag);
+
+                cell.Value = "";
+                XmlDocument resaved = new XmlDocument();
+                resaved.LoadXml("<Standards><Standard name=\"" + yy1139 + "\"><TestItems/></Standard></Standards>");
+                loaded.SaveToDocument(resaved, resaved.SelectSingleNode("//TestItems"));
+                Assert.Equal("True", ((XmlElement)resaved.SelectSingleNode("//Result")).GetAttribute("verdict1"));
+            });
+        }
     }
 }
