@@ -35,15 +35,15 @@ namespace MivoZa
         #endregion
 
         /// <summary>
-        /// Each of the four condition cells starts with textRed set to true; Verdict later sets it
+        /// Each of the four condition cells starts with passed set to true; Verdict later sets it
         /// from the outcome, and leaves it true for a zero entry.
         /// </summary>
         public ColData225_103_sine()
         {
-            V_pos_300 = new TableCell(); V_pos_300.textRed = true;
-            V_pos_300_r = new TableCell(); V_pos_300_r.textRed = true;
-            V_neg_300 = new TableCell(); V_neg_300.textRed = true;
-            V_neg_300_r = new TableCell(); V_neg_300_r.textRed = true;
+            V_pos_300 = new TableCell(); V_pos_300.passed = true;
+            V_pos_300_r = new TableCell(); V_pos_300_r.passed = true;
+            V_neg_300 = new TableCell(); V_neg_300.passed = true;
+            V_neg_300_r = new TableCell(); V_neg_300_r.passed = true;
         }
 
     }

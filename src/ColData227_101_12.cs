@@ -13,18 +13,18 @@ namespace MivoZa
         public TableCell Amplitude2 { get; set; }
         public ColData227_101_12()
         {
-            // Each cell starts with textRed set, matching the state ClearAll restores.
+            // Each cell starts with passed set, matching the state ClearAll restores.
             Amplitude700 = new TableCell();
-            Amplitude700.textRed = true;
+            Amplitude700.passed = true;
             Amplitude2 = new TableCell();
-            Amplitude2.textRed = true;
+            Amplitude2.passed = true;
         }
         public void ClearAll()
         {
             Amplitude700.value = 0;
-            Amplitude700.textRed = true;
+            Amplitude700.passed = true;
             Amplitude2.value = 0;
-            Amplitude2.textRed = true;
+            Amplitude2.passed = true;
         }
     }
 

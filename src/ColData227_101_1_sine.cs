@@ -14,13 +14,13 @@ namespace MivoZa
         public ColData227_101_1_sine()
         {
             Amplitude_mm = new TableCell();
-            Amplitude_mm.textRed = true;
+            Amplitude_mm.passed = true;
         }
 
         public void ClearAll()
         {
             Amplitude_mm.value = 0.0;
-            Amplitude_mm.textRed = true;
+            Amplitude_mm.passed = true;
         }
     }
 }

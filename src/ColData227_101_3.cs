@@ -14,10 +14,10 @@ namespace MivoZa
         public ColData227_101_3()
         {
             this.DCPositive = new TableCell();
-            this.DCPositive.textRed = true;
+            this.DCPositive.passed = true;
 
             this.DCNegative = new TableCell();
-            this.DCNegative.textRed = true;
+            this.DCNegative.passed = true;
         }
 
         public void ClearAll()
@@ -25,10 +25,10 @@ namespace MivoZa
             // Zero means "not entered"; UpdateDataToView shows a zero value as an empty cell.
             this.Vref = 0;
             this.DCPositive.value = 0;
-            this.DCPositive.textRed = true;
+            this.DCPositive.passed = true;
 
             this.DCNegative.value = 0;
-            this.DCNegative.textRed = true;
+            this.DCNegative.passed = true;
         }
 
     }

@@ -16,7 +16,7 @@ namespace MivoZa
             for (int i = 0; i < DCoffset.Length; i++)
             {
                 DCoffset[i] = new TableCell();
-                DCoffset[i].textRed = true;
+                DCoffset[i].passed = true;
             }
         }
         public void ClearAll()
@@ -24,7 +24,7 @@ namespace MivoZa
             foreach (TableCell tableCell in DCoffset)
             {
                 tableCell.value = 0;
-                tableCell.textRed = true;
+                tableCell.passed = true;
             }
         }
     }

@@ -17,19 +17,19 @@ namespace MivoZa
                 Leads[i] = new TableCell();
 
                 // 默认为红色
-                Leads[i].textRed = true;
+                Leads[i].passed = true;
             }
         }
 
         /// <summary>
-        /// This sets textRed back to true, the default state used at construction.
+        /// This sets passed back to true, the default state used at construction.
         /// </summary>
         public void Clear()
         {
             foreach (var lead in Leads)
             {
                 lead.value = 0;
-                lead.textRed = true;
+                lead.passed = true;
             }
         }
     }

@@ -9,7 +9,7 @@ namespace MivoZa
     public class TableCell
     {
         public double value { get; set; }
-        public bool textRed { get; set; }
+        public bool passed { get; set; }
     }
     public class ColData225_103_cal
     {
@@ -20,7 +20,7 @@ namespace MivoZa
         {
             S1Open = new TableCell();
             // A new cell starts out flagged red until a verdict is made.
-            S1Open.textRed = true;
+            S1Open.passed = true;
         }
     }
     /// <summary>
@@ -294,7 +294,7 @@ namespace MivoZa
             //未測定判定
             if (vpp.value == 0) 
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -305,7 +305,7 @@ namespace MivoZa
                 cell.Style.ForeColor = basedVerdict ? Color.Black : Color.Red;
                 cell.Tag = (basedVerdict) ? 1 : 0;
             }
-            vpp.textRed = basedVerdict;
+            vpp.passed = basedVerdict;
 
             //OK/NGをint型で返却する
             return (!basedVerdict) ? -1 : 1;

@@ -81,7 +81,7 @@ namespace MivoZa
             datas.Clear();
             // textBackup is built here but not read afterwards.
             TableCell textBackup = new TableCell();
-            textBackup.textRed = false;
+            textBackup.passed = false;
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
                 ColData225_103_sine data = new ColData225_103_sine();
@@ -277,7 +277,7 @@ namespace MivoZa
             // Tag unchanged.
             if (vpp.value == 0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
             // Equal to the threshold counts as a pass.
@@ -288,7 +288,7 @@ namespace MivoZa
                 // Tag keeps the result on the grid cell as 1 for pass or 0 for fail.
                 cell.Tag = verdictValue ? 1 : 0;
             }
-            vpp.textRed = verdictValue;
+            vpp.passed = verdictValue;
             return verdictValue == false ? -1 : 1;
         }
         private string GetCellString(DataGridViewCell cell)

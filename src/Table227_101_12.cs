@@ -248,7 +248,7 @@ namespace MivoZa
         {
             if (cell.Value == null || cell.Value.ToString().Length == 0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -261,8 +261,8 @@ namespace MivoZa
                 cell.Tag = pass ? 1 : 0;
             }
 
-            // Unlike the cell colour, textRed is set true on pass and on an empty cell.
-            vpp.textRed = pass;
+            // Unlike the cell colour, passed is set true on pass and on an empty cell.
+            vpp.passed = pass;
 
             if (pass == false)
                 return -1;

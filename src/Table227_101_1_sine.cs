@@ -284,7 +284,7 @@ namespace MivoZa
             // tag are left unchanged.
             if(vpp.value == 0.0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -297,7 +297,7 @@ namespace MivoZa
                 cell.Tag = (pass == true) ? 1 : 0;
             }
 
-            vpp.textRed = pass;
+            vpp.passed = pass;
 
             if(false == pass)
             {

@@ -292,14 +292,14 @@ namespace MivoZa
         {
             if (vrefCell.Value == null || vrefCell.Value.ToString() == "")
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
             // A measured value of exactly 0 is treated as not entered rather than as a failure.
             if (vpp.value == 0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -307,7 +307,7 @@ namespace MivoZa
             double vref;
             if (!double.TryParse(vrefCell.Value.ToString(), out vref))
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -322,7 +322,7 @@ namespace MivoZa
                 cell.Tag = passed ? 1 : 0;
             }
 
-            vpp.textRed = passed;
+            vpp.passed = passed;
 
             return passed ? 1 : -1;
         }

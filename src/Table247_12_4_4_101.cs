@@ -275,7 +275,7 @@ namespace MivoZa
         private int CalculateVerdict(double vref,TableCell vpp,DataGridViewCell cell)
         {
             // A zero value returns early, so the cell keeps its previous colour and Tag.
-            if (vpp.value == 0) { vpp.textRed = true;return 0; }
+            if (vpp.value == 0) { vpp.passed = true;return 0; }
 
             var verdict = Math.Round(vref * passMin , 2) <= vpp.value && vpp.value <= Math.Round(vref * passMax , 2);
 
@@ -284,7 +284,7 @@ namespace MivoZa
                 cell.Style.ForeColor = verdict ? Color.Black : Color.Red;
                 cell.Tag = verdict ? 1 : 0;
             }
-            vpp.textRed   = verdict;
+            vpp.passed   = verdict;
 
             return verdict ? 1 : -1;
 

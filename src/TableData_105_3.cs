@@ -89,7 +89,7 @@ namespace MivoZa
             datas.Clear();
 
             TableCell cell = new TableCell();
-            cell.textRed = false;
+            cell.passed = false;
 
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
@@ -250,7 +250,7 @@ namespace MivoZa
             // fail (-1).
             if (vpp.value == 0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
 
@@ -263,7 +263,7 @@ namespace MivoZa
                 cell.Tag          = pass ? 1 : 0;
 
             }
-            vpp.textRed = pass;
+            vpp.passed = pass;
             if (!pass)
                 return -1;
             return 1;

@@ -85,9 +85,9 @@ namespace MivoZa {
 				// A stored value of 0 is written as an empty attribute, so a measured 0 reloads as
 				// an empty cell.
 				xmlResult.SetAttribute("index1", allData.DC[i].value == 0 ? "" : allData.DC[i].value.ToString());
-				xmlResult.SetAttribute("verdict1", allData.DC[i].textRed ? "True" : "Fail");
+				xmlResult.SetAttribute("verdict1", allData.DC[i].passed ? "True" : "Fail");
 				xmlResult.SetAttribute("index2", allData.Common[i].value == 0 ? "" : allData.Common[i].value.ToString());
-				xmlResult.SetAttribute("verdict2", allData.Common[i].textRed ? "True" : "Fail");
+				xmlResult.SetAttribute("verdict2", allData.Common[i].passed ? "True" : "Fail");
 
 				xmlResults.AppendChild(xmlResult);
 			}
@@ -263,9 +263,9 @@ namespace MivoZa {
 			cell.Tag = isOk ? 1 : 0;
 
 			if(cell.ColumnIndex == DC_COL_INDEX) {
-				allData.DC[cell.RowIndex].textRed = isOk;
+				allData.DC[cell.RowIndex].passed = isOk;
 			} else if(cell.ColumnIndex == COMMON_COL_INDEX) {
-				allData.Common[cell.RowIndex].textRed = isOk;
+				allData.Common[cell.RowIndex].passed = isOk;
 			}
 			return isOk;
 		}
@@ -725,17 +725,17 @@ namespace MivoZa {
 			this.Common = new TableCell[len];
 			for(int i = 0; i < len; i++) {
 				this.DC[i] = new TableCell();
-				this.DC[i].textRed = true;
+				this.DC[i].passed = true;
 				this.Common[i] = new TableCell();
-				this.Common[i].textRed = true;
+				this.Common[i].passed = true;
 			}
 		}
 		public void Clear() {
 			for(int i = 0; i < DC.Length; i++) {
 				DC[i].value = 0;
-				DC[i].textRed = false;
+				DC[i].passed = false;
 				Common[i].value = 0;
-				Common[i].textRed = false;
+				Common[i].passed = false;
 			}
 		}
 	}

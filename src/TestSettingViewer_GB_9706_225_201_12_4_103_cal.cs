@@ -138,7 +138,7 @@ namespace MivoZa
 					// load back as 0.
 					dataNode.SetAttribute("index1", (allData[j].S1Close == 0 ? "" : allData[j].S1Close.ToString()));
 					dataNode.SetAttribute("index2", (allData[j].S1Open.value == 0 ? "" : allData[j].S1Open.value.ToString()));
-					dataNode.SetAttribute("verdict2", allData[j].S1Open.textRed ? "True" : "Fail");
+					dataNode.SetAttribute("verdict2", allData[j].S1Open.passed ? "True" : "Fail");
 					tableNode.AppendChild(dataNode);
 				}
 				testResultNode.AppendChild(tableNode);

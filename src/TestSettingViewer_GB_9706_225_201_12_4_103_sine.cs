@@ -292,16 +292,16 @@ namespace MivoZa
           eleHeader.SetAttribute("index1", (allData[j].Vref == 0) ? "" : allData[j].Vref.ToString());
 
           eleHeader.SetAttribute("index2", (allData[j].V_pos_300.value == 0) ? "" : allData[j].V_pos_300.value.ToString());
-          eleHeader.SetAttribute("verdict2", (allData[j].V_pos_300.textRed ? "True" : "Fail"));
+          eleHeader.SetAttribute("verdict2", (allData[j].V_pos_300.passed ? "True" : "Fail"));
 
           eleHeader.SetAttribute("index3", (allData[j].V_pos_300_r.value == 0) ? "" : allData[j].V_pos_300_r.value.ToString());
-          eleHeader.SetAttribute("verdict3", (allData[j].V_pos_300_r.textRed ? "True" : "Fail"));
+          eleHeader.SetAttribute("verdict3", (allData[j].V_pos_300_r.passed ? "True" : "Fail"));
 
           eleHeader.SetAttribute("index4", (allData[j].V_neg_300.value == 0) ? "" : allData[j].V_neg_300.value.ToString());
-          eleHeader.SetAttribute("verdict4", (allData[j].V_neg_300.textRed ? "True" : "Fail"));
+          eleHeader.SetAttribute("verdict4", (allData[j].V_neg_300.passed ? "True" : "Fail"));
 
           eleHeader.SetAttribute("index5", (allData[j].V_neg_300_r.value == 0) ? "" : allData[j].V_neg_300_r.value.ToString());
-          eleHeader.SetAttribute("verdict5", (allData[j].V_neg_300_r.textRed ? "True" : "Fail"));
+          eleHeader.SetAttribute("verdict5", (allData[j].V_neg_300_r.passed ? "True" : "Fail"));
 
           eleResult.AppendChild(eleHeader);
         }

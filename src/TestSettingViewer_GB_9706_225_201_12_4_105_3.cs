@@ -142,7 +142,7 @@ namespace MivoZa
                     xmlHeader.SetAttribute("index2", alldata[j].VOpen.value == 0 ? "" : alldata[j].VOpen.value.ToString());
                     // The verdict is written as "True" or "Fail", but LoadTestResult never reads
                     // it back.
-                    xmlHeader.SetAttribute("verdict2", alldata[j].VOpen.textRed ? "True" : "Fail");
+                    xmlHeader.SetAttribute("verdict2", alldata[j].VOpen.passed ? "True" : "Fail");
                     xmlLeadResult.AppendChild(xmlHeader);
                 }
                 xmlResult.AppendChild(xmlLeadResult);
@@ -176,7 +176,7 @@ namespace MivoZa
                     data.VOpen.value = value;
                     alldata.Add(data);
                 }
-                // textRed is not restored here; each loaded row keeps the constructor's true.
+                // passed is not restored here; each loaded row keeps the constructor's true.
                 tablesData[i].AllData = alldata;
             }
             return true;
@@ -639,10 +639,10 @@ namespace MivoZa
 
         public RowData_105_3()
         {
-            // VOpen is created here so it is never null, and textRed starts true until the table
+            // VOpen is created here so it is never null, and passed starts true until the table
             // sets it.
             VOpen = new TableCell();
-            VOpen.textRed = true;
+            VOpen.passed = true;
         }
     }
 }

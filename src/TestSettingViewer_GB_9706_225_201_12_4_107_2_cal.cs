@@ -155,11 +155,11 @@ namespace MivoZa
                     // A value of 0 is written as an empty attribute and reads back as "no entry",
                     // because 0 is also the empty value in the grid.
                     xmlResult.SetAttribute("index1", allData[sigType].DC[rowIndex].value == 0 ? "" : allData[sigType].DC[rowIndex].value.ToString());
-                    // textRed holds the pass result set by CalculateVerdict, so a pass is written
+                    // passed holds the pass result set by CalculateVerdict, so a pass is written
                     // as "True".
-                    xmlResult.SetAttribute("verdict1", allData[sigType].DC[rowIndex].textRed ? "True" : "Fail");
+                    xmlResult.SetAttribute("verdict1", allData[sigType].DC[rowIndex].passed ? "True" : "Fail");
                     xmlResult.SetAttribute("index2", allData[sigType].Common[rowIndex].value == 0 ? "" : allData[sigType].Common[rowIndex].value.ToString());
-                    xmlResult.SetAttribute("verdict2", allData[sigType].Common[rowIndex].textRed ? "True" : "Fail");
+                    xmlResult.SetAttribute("verdict2", allData[sigType].Common[rowIndex].passed ? "True" : "Fail");
                     xmlResults.AppendChild(xmlResult);
                 }
             }
@@ -196,10 +196,10 @@ namespace MivoZa
                     // An empty attribute means no entry: it is loaded as 0 with the pass flag a new
                     // entry starts with.
                     allData[i].DC[j].value = valueStr.Equals("") ? 0 : double.Parse(valueStr);
-                    allData[i].DC[j].textRed = allData[i].DC[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[j].value && allData[i].DC[j].value <= PASS_RANGE_MAX[i]);
+                    allData[i].DC[j].passed = allData[i].DC[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[j].value && allData[i].DC[j].value <= PASS_RANGE_MAX[i]);
                     valueStr = xmlResult.GetAttribute("index2");
                     allData[i].Common[j].value = valueStr.Equals("") ? 0 : double.Parse(valueStr);
-                    allData[i].Common[j].textRed = allData[i].Common[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[j].value && allData[i].Common[j].value <= PASS_RANGE_MAX[i]);
+                    allData[i].Common[j].passed = allData[i].Common[j].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[j].value && allData[i].Common[j].value <= PASS_RANGE_MAX[i]);
                     j++;
                 }
             }
@@ -281,11 +281,11 @@ namespace MivoZa
 
             if (cell.ColumnIndex == DC_COL_INDEX)
             {
-                allData[CurrentSignalType].DC[cell.RowIndex].textRed = pass;
+                allData[CurrentSignalType].DC[cell.RowIndex].passed = pass;
             }
             else if (cell.ColumnIndex == COMMON_COL_INDEX)
             {
-                allData[CurrentSignalType].Common[cell.RowIndex].textRed = pass;
+                allData[CurrentSignalType].Common[cell.RowIndex].passed = pass;
             }
             return pass;
         }

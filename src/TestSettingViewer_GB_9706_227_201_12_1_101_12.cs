@@ -159,12 +159,12 @@ namespace MivoZa
                             // reads an empty attribute back as 0, so zero round-trips as a blank
                             // cell. Column 1 is Amplitude700 and every later column is Amplitude2.
                             resultDataCol.SetAttribute("col" + col.ToString(), data[row].Amplitude700.value == 0 ? "" : data[row].Amplitude700.value.ToString());
-                            resultDataCol.SetAttribute("verdict" + col.ToString(), data[row].Amplitude700.textRed ? "True" : "Fail");
+                            resultDataCol.SetAttribute("verdict" + col.ToString(), data[row].Amplitude700.passed ? "True" : "Fail");
                         }
                         else
                         {
                             resultDataCol.SetAttribute("col" + col.ToString(), data[row].Amplitude2.value == 0 ? "" : data[row].Amplitude2.value.ToString());
-                            resultDataCol.SetAttribute("verdict" + col.ToString(), data[row].Amplitude2.textRed ? "True" : "Fail");
+                            resultDataCol.SetAttribute("verdict" + col.ToString(), data[row].Amplitude2.passed ? "True" : "Fail");
                         }
                     }
                     resultDataCols.AppendChild(resultDataCol);

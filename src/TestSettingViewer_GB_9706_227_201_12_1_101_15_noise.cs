@@ -151,9 +151,9 @@ namespace MivoZa
                     // A value of 0 means no entry. It is saved as an empty attribute, and loading
                     // leaves that column at 0.
                     elemResult.SetAttribute("col" + j, bpm.value == 0 ? "" : bpm.value.ToString());
-                    // textRed holds the pass result set by CalculateVerdict: true when the value
+                    // passed holds the pass result set by CalculateVerdict: true when the value
                     // is within range.
-                    elemResult.SetAttribute("verdict" + j, bpm.textRed ? "True" : "Fail");
+                    elemResult.SetAttribute("verdict" + j, bpm.passed ? "True" : "Fail");
                     j++;
                 }
                 elemResults.AppendChild(elemResult);
@@ -188,7 +188,7 @@ namespace MivoZa
                 var nodeResults = xmlRoot.SelectNodes(xpath);
                 if (nodeResults == null)
                     return true;
-                // This starts a fresh set. Columns missing from the file stay 0 and keep textRed
+                // This starts a fresh set. Columns missing from the file stay 0 and keep passed
                 // true from the constructor.
                 var data = new DataGB227_105_noise(COLUMN_TOTAL_COUNT);
                 var j = 0;
@@ -204,7 +204,7 @@ namespace MivoZa
                             data.BPMs[n-1].value = double.Parse(text);
                             int min, max;
                             GetPassRange(int.Parse(dataGridView.Columns[n].HeaderText.Split(' ')[0]), out min, out max);
-                            data.BPMs[n-1].textRed = min <= data.BPMs[n-1].value && data.BPMs[n-1].value <= max;
+                            data.BPMs[n-1].passed = min <= data.BPMs[n-1].value && data.BPMs[n-1].value <= max;
                         }
                     }
                     j++;
@@ -294,7 +294,7 @@ namespace MivoZa
             cell.Tag = pass ? 1 : 0;
 
             // This writes to the set of currentSignalType, not to any set a caller passes in.
-            allData[CurrentSignalType].BPMs[cell.ColumnIndex - 1].textRed = pass;
+            allData[CurrentSignalType].BPMs[cell.ColumnIndex - 1].passed = pass;
             return pass;
         }
 
@@ -367,7 +367,7 @@ namespace MivoZa
             {
                 BPMs[i] = new TableCell();
                 // New cells start as passing. Clear resets them to false.
-                BPMs[i].textRed = true;
+                BPMs[i].passed = true;
             }
         }
 
@@ -376,7 +376,7 @@ namespace MivoZa
             foreach (var bpm in BPMs)
             {
                 bpm.value = 0;
-                bpm.textRed = false;
+                bpm.passed = false;
             }
         }
     }

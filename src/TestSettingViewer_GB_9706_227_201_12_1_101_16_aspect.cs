@@ -127,7 +127,7 @@ namespace MivoZa
                         // Zero is written as an empty string, so a measured 0 and an unset cell
                         // load back identically.
                         result.SetAttribute("col" + colIndex.ToString(), lead.value == 0 ? "" : lead.value.ToString());
-                        result.SetAttribute("verdict" + colIndex.ToString(), lead.textRed ? "True" : "Fail");
+                        result.SetAttribute("verdict" + colIndex.ToString(), lead.passed ? "True" : "Fail");
                         colIndex++;
                     }
 
@@ -404,8 +404,8 @@ namespace MivoZa
             bool pass = value >= AspectRatio - deviationValue && value <= AspectRatio + deviationValue;
             cell.Style.ForeColor = pass ? Color.Black : Color.Red;
             cell.Tag = pass ? 1 : 0;
-            // textRed receives the pass flag, and SaveTestResult writes it as "True" or "Fail".
-            allData[tableIndex][cell.RowIndex].Leads[cell.ColumnIndex-1].textRed = pass;
+            // passed receives the pass flag, and SaveTestResult writes it as "True" or "Fail".
+            allData[tableIndex][cell.RowIndex].Leads[cell.ColumnIndex-1].passed = pass;
 
             return pass;
         }
@@ -492,7 +492,7 @@ namespace MivoZa
                     {
                         if (lead.value == 0) continue;
                         double deviationValue = AspectRatio * PASS_RANGE;
-                        lead.textRed = lead.value >= AspectRatio - deviationValue && lead.value <= AspectRatio + deviationValue;
+                        lead.passed = lead.value >= AspectRatio - deviationValue && lead.value <= AspectRatio + deviationValue;
                     }
                 }
             }

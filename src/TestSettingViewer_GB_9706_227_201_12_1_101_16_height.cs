@@ -185,7 +185,7 @@ namespace MivoZa {
                         // attributes at their default. Zero therefore means "not entered" in both
                         // directions.
                         resultNode.SetAttribute("col" + gridX.ToString(), 0 == col.value ? "" : col.value.ToString());
-                        resultNode.SetAttribute("verdict" + gridX.ToString(), col.textRed ? "True" : "Fail");
+                        resultNode.SetAttribute("verdict" + gridX.ToString(), col.passed ? "True" : "Fail");
                         ++gridX;
                     }
                     resultsNode.AppendChild(resultNode);
@@ -291,7 +291,7 @@ namespace MivoZa {
                         allData[functionIndex] = functionData;
                     }
                     // Each waveform's data is pushed through the grid so CalculateVerdict
-                    // refreshes its textRed flags. The final LoadData below then leaves the grid
+                    // refreshes its passed flags. The final LoadData below then leaves the grid
                     // showing the selected waveform.
                     LoadData(functionIndex);
                 }
@@ -359,7 +359,7 @@ namespace MivoZa {
 
         /// <summary>
         /// Copies stored values into the grid, showing zero as blank, and recomputes each cell's
-        /// verdict. Blank cells keep their previous colour and textRed.
+        /// verdict. Blank cells keep their previous colour and passed.
         /// </summary>
         private void LoadData(int runType) {
             foreach (DataGridViewRow row in dataGridView.Rows) {
@@ -386,7 +386,7 @@ namespace MivoZa {
         }
 
         private bool CalculateVerdict(int tableIndex, DataGridViewCell cell) {
-            // The label column and blank cells get no verdict. Their colour, Tag and textRed are
+            // The label column and blank cells get no verdict. Their colour, Tag and passed are
             // left untouched.
             if (null == cell || cell.ColumnIndex == 0 || cell.Value == null || "" == cell.Value.ToString()) {
                 return false;
@@ -398,9 +398,9 @@ namespace MivoZa {
             cell.Style.ForeColor = verdict ? Color.Black : Color.Red;
             cell.Tag = verdict ? 1 : 0;
 
-            // textRed holds the pass verdict: true when the value reached the minimum.
+            // passed holds the pass verdict: true when the value reached the minimum.
             // SaveTestResult writes it as "True" or "Fail".
-            allData[tableIndex][cell.RowIndex].Leads[cell.ColumnIndex - 1].textRed = verdict;
+            allData[tableIndex][cell.RowIndex].Leads[cell.ColumnIndex - 1].passed = verdict;
             return verdict;
         }
 

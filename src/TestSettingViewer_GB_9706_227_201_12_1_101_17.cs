@@ -9,8 +9,8 @@ using System.Xml;
 namespace MivoZa
 {
 	/// <summary>
-	/// Named set of per-lead cells. Each cell starts with textRed set; Clear zeroes every value and
-	/// sets textRed back to true.
+	/// Named set of per-lead cells. Each cell starts with passed set; Clear zeroes every value and
+	/// sets passed back to true.
 	/// </summary>
 	public class DataGB227_106_height
 	{
@@ -32,7 +32,7 @@ namespace MivoZa
 			for (int i = 0; i < length; i++)
 			{
 				Leads[i] = new TableCell();
-				Leads[i].textRed = true;
+				Leads[i].passed = true;
 			}
 		}
 
@@ -42,7 +42,7 @@ namespace MivoZa
             foreach (var cell in Leads)
             {
                 cell.value = 0;
-                cell.textRed = true;
+                cell.passed = true;
             }
         }
     }

@@ -180,7 +180,7 @@ namespace MivoZa
                     // A zero reading is written as an empty string, and loading turns an empty
                     // string back into 0, so zero and blank come back the same.
                     element.SetAttribute("index1", allData[row].Amplitude_mm.value == 0d ? "" : allData[row].Amplitude_mm.value.ToString());
-                    element.SetAttribute("verdict1", allData[row].Amplitude_mm.textRed ? "True" : "Fail");
+                    element.SetAttribute("verdict1", allData[row].Amplitude_mm.passed ? "True" : "Fail");
                     results.AppendChild(element);
                 }
                 testResult.AppendChild(results);

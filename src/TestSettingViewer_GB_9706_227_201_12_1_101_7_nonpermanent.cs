@@ -43,7 +43,7 @@ namespace MivoZa
             for (int i = 0; i < (int)SignalType.End; i++)
             {
                 TableCell cell = new TableCell();
-                cell.textRed = true;
+                cell.passed = true;
                 cell.value = 0;
                 allData.Add(cell);
             }
@@ -104,7 +104,7 @@ namespace MivoZa
                 // Zero means no entry and is written as an empty attribute. On load, an empty
                 // attribute leaves the slot unchanged.
                 resultNode.SetAttribute("index1", ((allData[i].value == 0) ? "" : allData[i].value.ToString()));
-                resultNode.SetAttribute("verdict1", (allData[i].textRed ? "True" : "Fail"));
+                resultNode.SetAttribute("verdict1", (allData[i].passed ? "True" : "Fail"));
                 resultsNode.AppendChild(resultNode);
             }
             testResultNode.AppendChild(resultsNode);
@@ -150,7 +150,7 @@ namespace MivoZa
                     if (!index1.Equals(""))
                     {
                         allData[i].value = Double.Parse(index1);
-                        allData[i].textRed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
+                        allData[i].passed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
                     }
                 }
             }
@@ -182,7 +182,7 @@ namespace MivoZa
             for (int i = 0; i < XML_RESULT_TABLE.Length; i++)
             {
                 allData[i].value = 0.0;
-                allData[i].textRed = true;
+                allData[i].passed = true;
             }
         }
 
@@ -243,7 +243,7 @@ namespace MivoZa
                 cell.Style.ForeColor = isWithinRange ? System.Drawing.Color.Black : System.Drawing.Color.Red;
                 // Tag holds 1 for pass and 0 for fail.
                 cell.Tag = isWithinRange ? 1 : 0;
-                allData[CurrentSignalType].textRed = isWithinRange;
+                allData[CurrentSignalType].passed = isWithinRange;
                 return isWithinRange;
             }
         }

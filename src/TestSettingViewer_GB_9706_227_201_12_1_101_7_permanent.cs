@@ -117,11 +117,11 @@ namespace MivoZa
                 // A reading of 0 is written as empty, so a real zero cannot be told apart from no
                 // reading on load.
                 xmlResult.SetAttribute("index1", allData[i].First.value == 0 ? "" : allData[i].First.value.ToString());
-                xmlResult.SetAttribute("verdict1", allData[i].First.textRed ? "True" : "Fail");
+                xmlResult.SetAttribute("verdict1", allData[i].First.passed ? "True" : "Fail");
                 xmlResult.SetAttribute("index2", allData[i].Second.value == 0 ? "" : allData[i].Second.value.ToString());
-                xmlResult.SetAttribute("verdict2", allData[i].Second.textRed ? "True" : "Fail");
+                xmlResult.SetAttribute("verdict2", allData[i].Second.passed ? "True" : "Fail");
                 xmlResult.SetAttribute("index3", allData[i].Third.value == 0 ? "" : allData[i].Third.value.ToString());
-                xmlResult.SetAttribute("verdict3", allData[i].Third.textRed ? "True" : "Fail");
+                xmlResult.SetAttribute("verdict3", allData[i].Third.passed ? "True" : "Fail");
                 xmlResults.AppendChild(xmlResult);
             }
             xmlEleResult.AppendChild(xmlResults);
@@ -161,19 +161,19 @@ namespace MivoZa
                     if (!index.Equals(""))
                     {
                         allData[i].First.value = double.Parse(index);
-                        allData[i].First.textRed = PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX;
+                        allData[i].First.passed = PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX;
                     }
                     index = resultEle.GetAttribute("index2");
                     if (!index.Equals(""))
                     {
                         allData[i].Second.value = double.Parse(index);
-                        allData[i].Second.textRed = PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX;
+                        allData[i].Second.passed = PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX;
                     }
                     index = resultEle.GetAttribute("index3");
                     if (!index.Equals(""))
                     {
                         allData[i].Third.value = double.Parse(index);
-                        allData[i].Third.textRed = PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX;
+                        allData[i].Third.passed = PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX;
                     }
                 }
             }
@@ -261,15 +261,15 @@ namespace MivoZa
             // The flag holds the pass result, and SaveTestResult writes "True" when it is set.
             if (cell.ColumnIndex == FIRST_COL_INDEX)
             {
-                allData[CurrentSignalType].First.textRed = pass;
+                allData[CurrentSignalType].First.passed = pass;
             }
             else if (cell.ColumnIndex == SECOND_COL_INDEX)
             {
-                allData[CurrentSignalType].Second.textRed = pass;
+                allData[CurrentSignalType].Second.passed = pass;
             }
             else
             {
-                allData[CurrentSignalType].Third.textRed = pass;
+                allData[CurrentSignalType].Third.passed = pass;
             }
             return pass;
         }
@@ -332,21 +332,21 @@ namespace MivoZa
         public DatGB227_101_7()
         {
             First = new TableCell();
-            First.textRed = true;
+            First.passed = true;
             Second = new TableCell();
-            Second.textRed = true;
+            Second.passed = true;
             Third = new TableCell();
-            Third.textRed = true;
+            Third.passed = true;
         }
 
         public void Clear()
         {
             First.value = 0;
-            First.textRed = false;
+            First.passed = false;
             Second.value = 0;
-            Second.textRed = false;
+            Second.passed = false;
             Third.value = 0;
-            Third.textRed = false;
+            Third.passed = false;
         }
     }
 }

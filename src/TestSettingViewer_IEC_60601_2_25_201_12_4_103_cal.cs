@@ -73,7 +73,7 @@ namespace MivoZa
 		public class TableCell
 		{
 			public double value { get; set; }
-			public bool textRed { get; set; }
+			public bool passed { get; set; }
 		}
 
 		public class ColData225_103_cal
@@ -84,7 +84,7 @@ namespace MivoZa
 			public ColData225_103_cal()
 			{
 				S1Open = new TableCell();
-				S1Open.textRed = true;
+				S1Open.passed = true;
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace MivoZa
 			{
 				if (vpp.value == 0)
 				{
-					vpp.textRed = true;
+					vpp.passed = true;
 					return 0;
 				}
 				var result = vpp.value >= Math.Round(pass_range * vref, 2);
@@ -302,7 +302,7 @@ namespace MivoZa
 					cell.Style.ForeColor = result ? System.Drawing.Color.Black : System.Drawing.Color.Red;
 					cell.Tag = result ? 1 : 0;
 				}
-				vpp.textRed = result;
+				vpp.passed = result;
 				return result ? 1 : -1;
 			}
 		}
@@ -410,7 +410,7 @@ namespace MivoZa
 					headerElement.SetAttribute("index2", bodyArray[index].S1Open.value == 0 ? "" : bodyArray[index].S1Open.value.ToString());
 					// verdict2 is written for the report only and is never read back by
 					// LoadTestResult.
-					headerElement.SetAttribute("verdict2", bodyArray[index].S1Open.textRed ? "True" : "Fail");
+					headerElement.SetAttribute("verdict2", bodyArray[index].S1Open.passed ? "True" : "Fail");
 					resultItem.AppendChild(headerElement);
 				}
 				resultGroup.AppendChild(resultItem);

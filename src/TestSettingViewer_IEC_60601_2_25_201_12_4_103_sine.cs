@@ -17,7 +17,7 @@ namespace MivoZa
         public class TableCell
         {
             public double value { get; set; } = 0;
-            public bool textRed { get; set; } = false;
+            public bool passed { get; set; } = false;
         }
 
         /// <summary>
@@ -33,19 +33,19 @@ namespace MivoZa
             public TableCell V_neg_300_r { get; set; }
 
             /// <summary>
-            /// Every cell starts with textRed true, the same state CalculateVerdict leaves for an
+            /// Every cell starts with passed true, the same state CalculateVerdict leaves for an
             /// empty cell.
             /// </summary>
             public ColData225_103_sine()
             {
                 V_pos_300 = new TableCell();
-                V_pos_300.textRed = true;
+                V_pos_300.passed = true;
                 V_pos_300_r = new TableCell();
-                V_pos_300_r.textRed = true;
+                V_pos_300_r.passed = true;
                 V_neg_300 = new TableCell();
-                V_neg_300.textRed = true;
+                V_neg_300.passed = true;
                 V_neg_300_r = new TableCell();
-                V_neg_300_r.textRed = true;
+                V_neg_300_r.passed = true;
             }
         }
 
@@ -349,7 +349,7 @@ namespace MivoZa
                 // pass nor fail) and leaves the cell colour as it was.
                 if(vpp.value == 0)
                 {
-                    vpp.textRed = true;
+                    vpp.passed = true;
                     return 0;
                 }
 
@@ -361,9 +361,9 @@ namespace MivoZa
                     cell.Tag = (isPass == true) ? 1 : 0;
                 }
 
-                // textRed ends up holding the pass result: true for a pass, false for a fail, and
+                // passed ends up holding the pass result: true for a pass, false for a fail, and
                 // true for an empty cell above. SaveTestResult writes it as "True" or "Fail".
-                vpp.textRed = isPass;
+                vpp.passed = isPass;
                 return isPass ? 1 : -1;
             }
 
@@ -624,15 +624,15 @@ namespace MivoZa
                     item_h.SetAttribute("name", col_data_list[j].Name);
                     item_h.SetAttribute("index1", col_data_list[j].Vref == 0 ? "" : col_data_list[j].Vref.ToString());
                     item_h.SetAttribute("index2", col_data_list[j].V_pos_300.value == 0 ? "" : col_data_list[j].V_pos_300.value.ToString()); // 毫伏
-                    // An empty cell keeps textRed true, so it is saved as "True" with an empty
+                    // An empty cell keeps passed true, so it is saved as "True" with an empty
                     // index.
-                    item_h.SetAttribute("verdict2", col_data_list[j].V_pos_300.textRed ? "True" : "Fail");
+                    item_h.SetAttribute("verdict2", col_data_list[j].V_pos_300.passed ? "True" : "Fail");
                     item_h.SetAttribute("index3", col_data_list[j].V_pos_300_r.value == 0 ? "" : col_data_list[j].V_pos_300_r.value.ToString()); // 毫伏
-                    item_h.SetAttribute("verdict3", col_data_list[j].V_pos_300_r.textRed ? "True" : "Fail");
+                    item_h.SetAttribute("verdict3", col_data_list[j].V_pos_300_r.passed ? "True" : "Fail");
                     item_h.SetAttribute("index4", col_data_list[j].V_neg_300.value == 0 ? "" : col_data_list[j].V_neg_300.value.ToString()); // 毫伏
-                    item_h.SetAttribute("verdict4", col_data_list[j].V_neg_300.textRed ? "True" : "Fail");
+                    item_h.SetAttribute("verdict4", col_data_list[j].V_neg_300.passed ? "True" : "Fail");
                     item_h.SetAttribute("index5", col_data_list[j].V_neg_300_r.value == 0 ? "" : col_data_list[j].V_neg_300_r.value.ToString()); // 毫伏
-                    item_h.SetAttribute("verdict5", col_data_list[j].V_neg_300_r.textRed ? "True" : "Fail");
+                    item_h.SetAttribute("verdict5", col_data_list[j].V_neg_300_r.passed ? "True" : "Fail");
                     item_r.AppendChild(item_h);
                 }
                 item_t.AppendChild(item_r);

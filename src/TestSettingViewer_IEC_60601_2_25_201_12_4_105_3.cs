@@ -149,7 +149,7 @@ namespace MivoZa
                     // apart from an empty cell.
                     headerNode.SetAttribute( "index1", rows[i].VClose == 0 ? "" : rows[i].VClose.ToString() );
                     headerNode.SetAttribute( "index2", rows[i].VOpen.value == 0 ? "" : rows[i].VOpen.value.ToString() );
-                    headerNode.SetAttribute( "verdict2", rows[i].VOpen.textRed ? "True" : "Fail" );
+                    headerNode.SetAttribute( "verdict2", rows[i].VOpen.passed ? "True" : "Fail" );
 
                     rootNode.AppendChild( headerNode );
                 }
@@ -288,7 +288,7 @@ namespace MivoZa
             {
                 // VOpen starts as a pass until a verdict is calculated.
                 this.VOpen = new TableCell();
-                this.VOpen.textRed = true;
+                this.VOpen.passed = true;
             }
         }
 
@@ -368,7 +368,7 @@ namespace MivoZa
                 // meaning not entered.
                 datas.Clear();
                 TableCell d = new TableCell();
-                d.textRed = false;
+                d.passed = false;
 
                 foreach (DataGridViewRow row in this.dataGridView.Rows)
                 {
@@ -505,7 +505,7 @@ namespace MivoZa
             {
                 if (vpp.value == 0)
                 {
-                    vpp.textRed = true;
+                    vpp.passed = true;
                     return 0;
                 }
 
@@ -519,8 +519,8 @@ namespace MivoZa
                     cell.Tag = (result ? 1  :0);
                 }
 
-                // textRed ends up holding the pass result, true for pass, despite its name.
-                vpp.textRed = result;
+                // passed ends up holding the pass result, true for pass.
+                vpp.passed = result;
 
                 return result ? 1 : -1;
 

@@ -169,9 +169,9 @@ namespace MivoZa
                     // A value of 0 is written as empty, and empty reads back as 0, so 0 means "not
                     // entered".
                     dataResult.SetAttribute("index1", allData[j].DC[i].value == 0 ? "" : allData[j].DC[i].value.ToString());
-                    dataResult.SetAttribute("verdict1", allData[j].DC[i].textRed ? "True" : "Fail");
+                    dataResult.SetAttribute("verdict1", allData[j].DC[i].passed ? "True" : "Fail");
                     dataResult.SetAttribute("index2", allData[j].Common[i].value == 0 ? "" : allData[j].Common[i].value.ToString());
-                    dataResult.SetAttribute("verdict2", allData[j].Common[i].textRed ? "True" : "Fail");
+                    dataResult.SetAttribute("verdict2", allData[j].Common[i].passed ? "True" : "Fail");
 
                     dataResults.AppendChild(dataResult);
                 }
@@ -201,11 +201,11 @@ namespace MivoZa
                 {
                     string dummy = dataResult.GetAttribute("index1");
                     allData[i].DC[rowCount].value = dummy.Equals("") ? 0 : double.Parse(dummy);
-                    allData[i].DC[rowCount].textRed = allData[i].DC[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[rowCount].value && allData[i].DC[rowCount].value <= PASS_RANGE_MAX[i]);
+                    allData[i].DC[rowCount].passed = allData[i].DC[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].DC[rowCount].value && allData[i].DC[rowCount].value <= PASS_RANGE_MAX[i]);
 
                     dummy = dataResult.GetAttribute("index2");
                     allData[i].Common[rowCount].value = dummy.Equals("") ? 0 : double.Parse(dummy);
-                    allData[i].Common[rowCount].textRed = allData[i].Common[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[rowCount].value && allData[i].Common[rowCount].value <= PASS_RANGE_MAX[i]);
+                    allData[i].Common[rowCount].passed = allData[i].Common[rowCount].value == 0 || (PASS_RANGE_MIN[i] <= allData[i].Common[rowCount].value && allData[i].Common[rowCount].value <= PASS_RANGE_MAX[i]);
 
                     rowCount++;
 
@@ -285,11 +285,11 @@ namespace MivoZa
             cell.Tag = pass ? 1 : 0; // store for verdict
 
 
-            // textRed holds the pass result and becomes the verdict attribute when saved.
+            // passed holds the pass result and becomes the verdict attribute when saved.
             if (cell.ColumnIndex == DC_COL_INDEX)
-                allData[CurrentSignalType].DC[cell.RowIndex].textRed = pass;
+                allData[CurrentSignalType].DC[cell.RowIndex].passed = pass;
             else if (cell.ColumnIndex == COMMON_COL_INDEX)
-                allData[CurrentSignalType].Common[cell.RowIndex].textRed = pass;
+                allData[CurrentSignalType].Common[cell.RowIndex].passed = pass;
 
             return pass;
         }

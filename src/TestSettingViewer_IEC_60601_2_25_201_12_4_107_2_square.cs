@@ -15,18 +15,18 @@ namespace MivoZa {
 				Common = new TableCell[ len ];
 				for ( int i = 0; i < len; i++ ) {
 					DC[ i ] = new TableCell();
-					DC[ i ].textRed = true;
+					DC[ i ].passed = true;
 					Common[ i ] = new TableCell();
-					Common[ i ].textRed = true;
+					Common[ i ].passed = true;
 				}
 			}
 
 			public void Clear() {
 				for ( int i = 0; i < DC.Length; i++ ) {
 					DC[ i ].value = 0;
-					DC[ i ].textRed = false;
+					DC[ i ].passed = false;
 					Common[ i ].value = 0;
-					Common[ i ].textRed = false;
+					Common[ i ].passed = false;
 				}
 			}
 		}
@@ -154,9 +154,9 @@ namespace MivoZa {
 				// the same way.
 				resultNode.SetAttribute( "index1", allData.DC[ i ].value == 0 ? "" : allData.DC[ i ].value.ToString() );
 				// The flag is set to the pass result by CalculateVerdict.
-				resultNode.SetAttribute( "verdict1", allData.DC[ i ].textRed ? "True" : "Fail" );
+				resultNode.SetAttribute( "verdict1", allData.DC[ i ].passed ? "True" : "Fail" );
 				resultNode.SetAttribute( "index2", allData.Common[ i ].value == 0 ? "" : allData.Common[ i ].value.ToString() );
-				resultNode.SetAttribute( "verdict2", allData.Common[ i ].textRed ? "True" : "Fail" );
+				resultNode.SetAttribute( "verdict2", allData.Common[ i ].passed ? "True" : "Fail" );
 				root.AppendChild( resultNode );
 			}
 			xmlResult.AppendChild( root );
@@ -273,9 +273,9 @@ namespace MivoZa {
 			cell.Tag = ( pass ? 1 : 0 );
 
 			if ( cell.ColumnIndex == DC_COL_INDEX ) {
-				allData.DC[ cell.RowIndex ].textRed = pass;
+				allData.DC[ cell.RowIndex ].passed = pass;
 			} else if ( cell.ColumnIndex == COMMON_COL_INDEX ) {
-				allData.Common[ cell.RowIndex ].textRed = pass;
+				allData.Common[ cell.RowIndex ].passed = pass;
 			}
 			return pass;
 		}

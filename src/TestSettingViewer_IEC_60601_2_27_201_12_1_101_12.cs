@@ -146,7 +146,7 @@ namespace MivoZa
                                 cellDatas[r].Amplitude700.value == 0 ? "" :
                                 cellDatas[r].Amplitude700.value.ToString());
                             nodeResult.SetAttribute("verdict" + c.ToString(),
-                                cellDatas[r].Amplitude700.textRed ? "True" : "Fail");
+                                cellDatas[r].Amplitude700.passed ? "True" : "Fail");
                         }
                         else
                         {
@@ -154,7 +154,7 @@ namespace MivoZa
                                 cellDatas[r].Amplitude2.value == 0 ? "" :
                                 cellDatas[r].Amplitude2.value.ToString());
                             nodeResult.SetAttribute("verdict" + c.ToString(),
-                                cellDatas[r].Amplitude2.textRed ? "True" : "Fail");
+                                cellDatas[r].Amplitude2.passed ? "True" : "Fail");
                         }
                     }
                     nodeResults.AppendChild(nodeResult);

@@ -5,7 +5,7 @@ namespace MivoZa
     public partial class TestSettingViewer_IEC_60601_2_27_201_12_1_101_12 : UserControl, ITestSettingViewer
     {
         /// <summary>
-        /// One grid row. Both cells start at value 0 with textRed true, the same state
+        /// One grid row. Both cells start at value 0 with passed true, the same state
         /// CalculateVerdict sets for an empty cell.
         /// </summary>
         public class ColData227_101_12
@@ -17,17 +17,17 @@ namespace MivoZa
             public ColData227_101_12()
             {
                 Amplitude700 = new TableCell();
-                Amplitude700.textRed = true;
+                Amplitude700.passed = true;
 
                 Amplitude2 = new TableCell();
-                Amplitude2.textRed = true;
+                Amplitude2.passed = true;
             }
             public void ClearAll()
             {
                 Amplitude700.value = 0;
-                Amplitude700.textRed = true;
+                Amplitude700.passed = true;
                 Amplitude2.value = 0;
-                Amplitude2.textRed = true;
+                Amplitude2.passed = true;
             }
         }
 

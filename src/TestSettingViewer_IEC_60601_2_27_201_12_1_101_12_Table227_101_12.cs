@@ -224,10 +224,10 @@ namespace MivoZa
             private int CalculateVerdict(TableCell vpp, DataGridViewCell cell)
             {
                 // An empty cell keeps its style and Tag. Only a filled cell gets a colour, a Tag
-                // of 1 or 0, and textRed set to its pass state.
+                // of 1 or 0, and passed set to its pass state.
                 if (cell.Value == null || cell.Value.ToString().Length == 0)
                 {
-                    vpp.textRed = true;
+                    vpp.passed = true;
                     return 0;
                 }
 
@@ -237,7 +237,7 @@ namespace MivoZa
                     cell.Style.ForeColor = passed ? Color.Black : Color.Red;
                     cell.Tag = passed ? 1 : 0;
                 }
-                vpp.textRed = passed;
+                vpp.passed = passed;
                 if (passed == false)
                     return -1;
                 return 1;

@@ -54,7 +54,7 @@ namespace MivoZa
                 for (int i = 0; i < length; i++)
                 {
                     BPMs[i] = new TableCell();
-                    BPMs[i].textRed = true;
+                    BPMs[i].passed = true;
                 }
             }
 
@@ -63,7 +63,7 @@ namespace MivoZa
                 foreach (var bpm in BPMs)
                 {
                     bpm.value = 0;
-                    bpm.textRed = false;
+                    bpm.passed = false;
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace MivoZa
                     // A value of 0 means unset and is written as an empty attribute, which
                     // LoadTestResult reads back as 0.
                     xmlResult.SetAttribute("col" + index.ToString(), bpm.value == 0 ? "" : bpm.value.ToString());
-                    xmlResult.SetAttribute("verdict" + index.ToString(), bpm.textRed ? "True" : "Fail");
+                    xmlResult.SetAttribute("verdict" + index.ToString(), bpm.passed ? "True" : "Fail");
                     index++;
                 }
                 xmlResults.AppendChild(xmlResult);
@@ -208,7 +208,7 @@ namespace MivoZa
                             data.BPMs[j - 1].value = double.Parse(value);
                             int min, max;
                             GetPassRange(int.Parse(dataGridView.Columns[j].HeaderText.Split(' ')[0]), out min, out max);
-                            data.BPMs[j - 1].textRed = min <= data.BPMs[j - 1].value && data.BPMs[j - 1].value <= max;
+                            data.BPMs[j - 1].passed = min <= data.BPMs[j - 1].value && data.BPMs[j - 1].value <= max;
                         }
                     }
                     index++;
@@ -300,9 +300,9 @@ namespace MivoZa
             bool withinRange = min <= measure && measure <= max;
             cell.Style.ForeColor = withinRange ? Color.Black : Color.Red;
             cell.Tag = withinRange ? 1 : 0;
-            // Writes into the displayed mode's data, not a mode passed in. textRed holds the pass
+            // Writes into the displayed mode's data, not a mode passed in. passed holds the pass
             // result, and SaveTestResult writes "True" when it is set and "Fail" otherwise.
-            allData[(int)CurrentSignalType].BPMs[cell.ColumnIndex - 1].textRed = withinRange;
+            allData[(int)CurrentSignalType].BPMs[cell.ColumnIndex - 1].passed = withinRange;
             return withinRange;
         }
 

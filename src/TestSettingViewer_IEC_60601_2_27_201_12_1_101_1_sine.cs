@@ -53,15 +53,15 @@ namespace MivoZa
 
             public ColData227_101_1_sine()
             {
-                // New entries start with textRed true, the same state a passed value gets.
+                // New entries start with passed true, the same state a passed value gets.
                 Amplitude_mm = new TableCell();
-                Amplitude_mm.textRed = true;
+                Amplitude_mm.passed = true;
             }
 
             public void ClearAll()
             {
                 Amplitude_mm.value = 0;
-                Amplitude_mm.textRed = true;
+                Amplitude_mm.passed = true;
             }
         }
 
@@ -328,14 +328,14 @@ namespace MivoZa
 
             /// <summary>
             /// Returns 0 for an empty value (stored as 0), 1 for a pass and -1 for a fail. An empty
-            /// value leaves the cell colour and Tag as they were. textRed ends up true on a pass,
+            /// value leaves the cell colour and Tag as they were. passed ends up true on a pass,
             /// and SaveTestResult writes it out as the verdict.
             /// </summary>
             private int CalculateVerdict(TableCell vpp, DataGridViewCell cell)
             {
                 if (vpp.value == 0)
                 {
-                    vpp.textRed = true;
+                    vpp.passed = true;
                     return 0;
                 }
                 bool pass = GetPassMin(cell.RowIndex) <= vpp.value && vpp.value <= GetPassMax(cell.RowIndex);
@@ -344,7 +344,7 @@ namespace MivoZa
                     cell.Style.ForeColor = pass ? Color.Black : Color.Red;
                     cell.Tag = pass ? 1 : 0;
                 }
-                vpp.textRed = pass;
+                vpp.passed = pass;
 
                 return pass ? 1 : -1;
             }
@@ -544,7 +544,7 @@ namespace MivoZa
                     dataGridViewRow.SetAttribute("index1", dataColumn[j].Amplitude_mm.value == 0 ? "" : dataColumn[j].Amplitude_mm.value.ToString());
                     // The verdict is "True" when the value passed or was never entered, and "Fail"
                     // otherwise.
-                    dataGridViewRow.SetAttribute("verdict1", dataColumn[j].Amplitude_mm.textRed ? "True" : "Fail");
+                    dataGridViewRow.SetAttribute("verdict1", dataColumn[j].Amplitude_mm.passed ? "True" : "Fail");
                     dataGridViewTable.AppendChild(dataGridViewRow);
                 }
 

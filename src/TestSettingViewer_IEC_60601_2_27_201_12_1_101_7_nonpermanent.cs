@@ -100,7 +100,7 @@ namespace MivoZa
             for (int i = 0; i < XML_RESULT_TABLE.Length; i++)
             {
                 TableCell tc = new TableCell();
-                tc.textRed = true;
+                tc.passed = true;
                 tc.value = 0;
                 allData.Add(tc);
             }
@@ -157,9 +157,9 @@ namespace MivoZa
                 XmlElement xmlTestResult = xmlDoc.CreateElement(XML_RESULT_TABLE[i]);
                 xmlTestResult.SetAttribute("name", dataGridView.Rows[0].Cells[0].Value.ToString());
                 xmlTestResult.SetAttribute("index1", (allData[i].value == 0) ? "" : allData[i].value.ToString());
-                // textRed is set to the pass result by CalculateVerdict. An entry that was never
+                // passed is set to the pass result by CalculateVerdict. An entry that was never
                 // verdicted keeps its initial true.
-                xmlTestResult.SetAttribute("verdict1", allData[i].textRed ? "True" : "Fail");
+                xmlTestResult.SetAttribute("verdict1", allData[i].passed ? "True" : "Fail");
                 resultTableNode.AppendChild(xmlTestResult);
             }
             testResultNode.AppendChild(resultTableNode);
@@ -188,7 +188,7 @@ namespace MivoZa
                     {
                         // Parsed with the current culture, as ToString wrote it on save.
                         allData[i].value = double.Parse(index1);
-                        allData[i].textRed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
+                        allData[i].passed = (PASS_MIN <= allData[i].value && allData[i].value <= PASS_MAX);
                     }
                 }
             }
@@ -219,7 +219,7 @@ namespace MivoZa
             for (int i = 0; i < XML_RESULT_TABLE.Length; i++)
             {
                 allData[i].value = 0;
-                allData[i].textRed = true;
+                allData[i].passed = true;
             }
         }
 
@@ -267,7 +267,7 @@ namespace MivoZa
             bool isPass = (PASS_MIN <= value && value <= PASS_MAX);
             cell.Style.ForeColor = isPass ? Color.Black : Color.Red;
             cell.Tag = isPass ? 1 : 0;
-            allData[CurrentSignalType].textRed = isPass;
+            allData[CurrentSignalType].passed = isPass;
 
             return isPass;
         }

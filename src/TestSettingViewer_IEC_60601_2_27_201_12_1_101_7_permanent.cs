@@ -28,7 +28,7 @@ namespace MivoZa
         }
 
         /// <summary>
-        /// textRed holds the range verdict: true means within limits and is saved as "True". New
+        /// passed holds the range verdict: true means within limits and is saved as "True". New
         /// entries start as passing, and Clear marks them failing.
         /// </summary>
         public class DatGB227_101_7
@@ -42,23 +42,23 @@ namespace MivoZa
             public DatGB227_101_7()
             {
                 First = new TableCell();
-                First.textRed = true;
+                First.passed = true;
 
                 Second = new TableCell();
-                Second.textRed = true;
+                Second.passed = true;
 
                 Third = new TableCell();
-                Third.textRed = true;
+                Third.passed = true;
             }
 
             public void Clear()
             {
                 First.value = 0.0;
-                First.textRed = false;
+                First.passed = false;
                 Second.value = 0.0;
-                Second.textRed = false;
+                Second.passed = false;
                 Third.value = 0.0;
-                Third.textRed = false;
+                Third.passed = false;
             }
         }
 
@@ -189,11 +189,11 @@ namespace MivoZa
                 // A value of 0 is the blank marker: it is written as an empty attribute, so a real
                 // reading of 0 cannot be told apart from no reading.
                 xmlLow.SetAttribute("index1", (allData[i].First.value == 0) ? "" : allData[i].First.value.ToString());
-                xmlLow.SetAttribute("verdict1", (allData[i].First.textRed) ? "True" : "Fail");
+                xmlLow.SetAttribute("verdict1", (allData[i].First.passed) ? "True" : "Fail");
                 xmlLow.SetAttribute("index2", (allData[i].Second.value == 0) ? "" : allData[i].Second.value.ToString());
-                xmlLow.SetAttribute("verdict2", (allData[i].Second.textRed) ? "True" : "Fail");
+                xmlLow.SetAttribute("verdict2", (allData[i].Second.passed) ? "True" : "Fail");
                 xmlLow.SetAttribute("index3", (allData[i].Third.value == 0) ? "" : allData[i].Third.value.ToString());
-                xmlLow.SetAttribute("verdict3", (allData[i].Third.textRed) ? "True" : "Fail");
+                xmlLow.SetAttribute("verdict3", (allData[i].Third.passed) ? "True" : "Fail");
 
                 xmlResult.AppendChild(xmlLow);
             }
@@ -220,21 +220,21 @@ namespace MivoZa
                     if (!val.Equals(""))
                     {
                         allData[i].First.value = Double.Parse(val);
-                        allData[i].First.textRed = (PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX);
+                        allData[i].First.passed = (PASS_MIN <= allData[i].First.value && allData[i].First.value <= PASS_MAX);
                     }
 
                     val = xlResult.GetAttribute("index2");
                     if (!val.Equals(""))
                     {
                         allData[i].Second.value = Double.Parse(val);
-                        allData[i].Second.textRed = (PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX);
+                        allData[i].Second.passed = (PASS_MIN <= allData[i].Second.value && allData[i].Second.value <= PASS_MAX);
                     }
 
                     val = xlResult.GetAttribute("index3");
                     if (!val.Equals(""))
                     {
                         allData[i].Third.value = Double.Parse(val);
-                        allData[i].Third.textRed = (PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX);
+                        allData[i].Third.passed = (PASS_MIN <= allData[i].Third.value && allData[i].Third.value <= PASS_MAX);
                     }
                 }
             }
@@ -335,15 +335,15 @@ namespace MivoZa
             cell.Tag = rangeCheck ? 1 : 0;
             if (cell.ColumnIndex == FIRST_COL_INDEX)
             {
-                allData[CurrentSignalType].First.textRed = rangeCheck;
+                allData[CurrentSignalType].First.passed = rangeCheck;
             }
             else if (cell.ColumnIndex == SECOND_COL_INDEX)
             {
-                allData[CurrentSignalType].Second.textRed = rangeCheck;
+                allData[CurrentSignalType].Second.passed = rangeCheck;
             }
             else
             {
-                allData[CurrentSignalType].Third.textRed = rangeCheck;
+                allData[CurrentSignalType].Third.passed = rangeCheck;
             }
 
             return rangeCheck;

@@ -135,7 +135,7 @@ namespace MivoZa {
                     for (int k = 1; k < 5; k++)
                     {
                         xmlResult.SetAttribute("col" + k, rowData[j].PacingParams[k - 1].value == 0 ? "" : rowData[j].PacingParams[k - 1].value.ToString());
-                        xmlResult.SetAttribute("verdict" + k, rowData[j].PacingParams[k - 1].textRed ? "True" : "Fail");
+                        xmlResult.SetAttribute("verdict" + k, rowData[j].PacingParams[k - 1].passed ? "True" : "Fail");
                     }
                     xmlResults.AppendChild(xmlResult);
                 }

@@ -20,7 +20,7 @@ namespace MivoZa
             for (int i = 0; i < PacingParams.Length; i++)
             {
                 PacingParams[i] = new TableCell();
-                PacingParams[i].textRed = true;
+                PacingParams[i].passed = true;
             }
         }
 
@@ -29,7 +29,7 @@ namespace MivoZa
             foreach (var item in PacingParams)
             {
                 item.value = 0;
-                item.textRed = true;
+                item.passed = true;
             }
         }
     }
@@ -234,7 +234,7 @@ namespace MivoZa
             // the cell's colour and Tag as they were.
             if (vpp.value == 0)
             {
-                vpp.textRed = true;
+                vpp.passed = true;
                 return 0;
             }
             bool pass = false;
@@ -254,7 +254,7 @@ namespace MivoZa
                 cell.Style.ForeColor = pass ? Color.Black : Color.Red;
                 cell.Tag = pass ? 1 : 0;
             }
-            vpp.textRed = pass;
+            vpp.passed = pass;
             if (!pass)
             {
                 return -1;
