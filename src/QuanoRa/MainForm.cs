@@ -209,8 +209,8 @@ namespace QuanoRa
 
         protected override void WndProc(ref Message m)
         {
-            // 0x0112 is WM_SYSCOMMAND. WParam carries the ID of the chosen system menu item.
-            if (m.Msg == 0x0112)
+            // WParam carries the ID of the chosen system menu item.
+            if (m.Msg == WindowMessage.WM_SYSCOMMAND)
             {
                 switch (m.WParam.ToInt32())
                 {
