@@ -86,7 +86,7 @@ namespace MivoZa
 
                 if (dataGridView.CurrentCell.RowIndex == TRIANGLE_POSITIVE_INDEX)
                 {
-                    return (int)300;
+                    return 300;
                 }
                 if (dataGridView.CurrentCell.RowIndex == TRIANGLE_NEGATIVE_INDEX)
                 {
@@ -261,7 +261,7 @@ namespace MivoZa
                     {
                         cell.Style.ForeColor = Color.Black;
                         // A cleared cell is tagged as passing (1) until Verdict judges it again.
-                        cell.Tag = (int)1;
+                        cell.Tag = 1;
                         cell.Value = "";
                     }
                 }

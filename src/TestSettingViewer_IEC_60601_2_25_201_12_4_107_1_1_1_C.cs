@@ -261,7 +261,7 @@ namespace MivoZa
                 if (operation.Value.ToString() != "")
                 {
                     // When cell is null, row 1 is marked passed without any comparison.
-                    operation.Tag = (int)1;
+                    operation.Tag = 1;
                     operation.Style.ForeColor = Color.Black;
                 }
 
