@@ -140,11 +140,13 @@ namespace MivoZa
         /// Fills cells from the saved Result elements in document order. The n-th Result goes to
         /// row n, whatever its name, so the grid must already have at least as many rows. A missing
         /// colN attribute yields an empty string, which clears that cell. Verdicts are not
-        /// restored; they come from revalidation.
+        /// restored; they come from revalidation, which the given verdict, if any, runs on every
+        /// data cell once all are filled.
         /// </summary>
         public static bool LoadTestResultTable1(this ITestSettingViewer viewer
             , DataGridView dataGridView
-            , ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
+            , ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot
+            , Action<DataGridViewCell> verdict = null)
         {
             dataGridView.EndEdit();
 
@@ -165,6 +167,16 @@ namespace MivoZa
                     cell.Value = resultRow.GetAttribute("col" + j.ToString());
                 }
                 i++;
+            }
+            if (verdict != null)
+            {
+                foreach (DataGridViewRow row in dataGridView.Rows)
+                {
+                    for (int j = 1; j < row.Cells.Count; j++)
+                    {
+                        verdict(row.Cells[j]);
+                    }
+                }
             }
             return true;
         }

@@ -43,18 +43,8 @@ namespace MivoZa
 
 		public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
 		{
-			// Loaded values get the same verdict as edited ones; column 0 holds the row header.
-			bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
-
-			foreach (DataGridViewRow row in dataGridView.Rows)
-			{
-				foreach (DataGridViewCell cell in row.Cells)
-				{
-					if (cell.ColumnIndex > 0) CalculateVerdict(cell);
-				}
-			}
-
-			return result;
+			// Loaded values get the same verdict as edited ones.
+			return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot, cell => CalculateVerdict(cell));
 		}
 
 		public void ClearAll()

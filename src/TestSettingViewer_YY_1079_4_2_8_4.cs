@@ -84,15 +84,7 @@ namespace MivoZa
 
         public bool LoadTestResult(ITestController controller, XmlDocument xmlDoc, XmlNode xmlRoot)
         {
-            bool result = this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot);
-            foreach (DataGridViewRow row in dataGridView.Rows)
-            {
-                for (int i = 1; i < row.Cells.Count; i++)
-                {
-                    CalculateVerdict(row.Cells[i]);
-                }
-            }
-            return result;
+            return this.LoadTestResultTable1(dataGridView, controller, xmlDoc, xmlRoot, cell => CalculateVerdict(cell));
         }
 
         public void ClearAll()
