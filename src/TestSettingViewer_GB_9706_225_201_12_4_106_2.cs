@@ -280,22 +280,8 @@ namespace MivoZa
         //clear all entries.
         public void ClearAll()
         {
-            dataGridView.EndEdit();
-            foreach (DataGridViewRow row in dataGridView.Rows)
-            {
-                int column = 0;
-                foreach (DataGridViewCell cell in row.Cells)
-                {
-                    if (column != 0)
-                    {
-                        // Sets an empty string rather than null, which CalculateVerdict treats as
-                        // N/A. Column 0 keeps its lead labels.
-                        cell.Value = "";
-                        cell.Tag = null;
-                    }
-                    column++;
-                }
-            }
+            // Column 0 keeps its lead labels.
+            dataGridView.ClearTestResultTable1();
         }
 
         public void CheckLicense()

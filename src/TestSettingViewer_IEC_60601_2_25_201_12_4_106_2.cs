@@ -249,22 +249,8 @@ namespace MivoZa
         }
 
         public void ClearAll(){
-
-            dataGridView.EndEdit();
-
-            foreach (DataGridViewRow row in dataGridView.Rows){
-                var i = 0;
-                foreach (DataGridViewCell cell in row.Cells){
-                    // Column 0 holds the lead name and is kept.
-                    if (i != 0){
-                        cell.Value = "";
-                        cell.Tag = null;
-                    }
-                    i += 1;
-                    
-                }
-            }
-
+            // Column 0 holds the lead name and is kept.
+            dataGridView.ClearTestResultTable1();
         }
 
         public void CheckLicense(){
