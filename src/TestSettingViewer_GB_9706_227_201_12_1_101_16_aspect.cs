@@ -398,16 +398,23 @@ namespace MivoZa
             if (cell == null || cell.ColumnIndex == 0 || cell.Value == null || cell.Value.ToString() == "") return false;
 
             double value = double.Parse(cell.Value.ToString());
-            // The tolerance is a fraction of the target on each side, so the band widens as
-            // amplitude grows. Both ends of the band count as a pass.
-            double deviationValue = AspectRatio * PASS_RANGE;
-            bool pass = value >= AspectRatio - deviationValue && value <= AspectRatio + deviationValue;
+            bool pass = IsInPassBand(value);
             cell.Style.ForeColor = pass ? Color.Black : Color.Red;
             cell.Tag = pass ? 1 : 0;
             // passed receives the pass flag, and SaveTestResult writes it as "True" or "Fail".
             allData[tableIndex][cell.RowIndex].Leads[cell.ColumnIndex-1].passed = pass;
 
             return pass;
+        }
+
+        /// <summary>
+        /// The tolerance is a fraction of the target on each side, so the band widens as
+        /// amplitude grows. Both ends of the band count as a pass.
+        /// </summary>
+        private bool IsInPassBand(double value)
+        {
+            double deviationValue = AspectRatio * PASS_RANGE;
+            return value >= AspectRatio - deviationValue && value <= AspectRatio + deviationValue;
         }
         #endregion
 
@@ -491,8 +498,7 @@ namespace MivoZa
                     foreach (var lead in row.Leads)
                     {
                         if (lead.value == 0) continue;
-                        double deviationValue = AspectRatio * PASS_RANGE;
-                        lead.passed = lead.value >= AspectRatio - deviationValue && lead.value <= AspectRatio + deviationValue;
+                        lead.passed = IsInPassBand(lead.value);
                     }
                 }
             }
