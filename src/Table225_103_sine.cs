@@ -164,10 +164,14 @@ namespace MivoZa
         {
             get 
             {
-                // Parses the leading word of the current column header with int.Parse, so the
-                // header must begin with an integer followed by a space.
-                return int.Parse(
-                    headerTextCol[dataGridView.CurrentCell.ColumnIndex].Split(' ')[0]);
+                // The offset follows the selected column: the two positive columns give +300,
+                // the two negative ones -300, and any other column 0.
+                int col = dataGridView.CurrentCell.ColumnIndex;
+                if (col == (int)POSITION_COL.V_POS_300 || col == (int)POSITION_COL.V_POS_300_R)
+                    return 300;
+                if (col == (int)POSITION_COL.V_NEG_300 || col == (int)POSITION_COL.V_NEG_300_R)
+                    return -300;
+                return 0;
             }
         }
 

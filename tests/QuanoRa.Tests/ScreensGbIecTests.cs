@@ -147,6 +147,24 @@ namespace QuanoRa.Tests
         }
 
         [Fact]
+        public void Gb225SineTableTakesTheOffsetFromItsColumn()
+        {
+            Ui.Run(() =>
+            {
+                var form = new Form();
+                var grid = new DataGridView();
+                form.Controls.Add(grid);
+                var table = new Table225_103_sine(OutputLead.RA, grid, 0.1);
+                table.InitTable(true);
+                grid.CurrentCell = grid[3, 0];
+                Assert.Equal(300, table.DCOffset);
+                grid.CurrentCell = grid[4, 1];
+                Assert.Equal(-300, table.DCOffset);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void ClearedAspectScreenSavesNoFailVerdicts()
         {
             Ui.Run(() =>
